@@ -8,7 +8,23 @@ namespace CALROBEX
     /// </summary>
     class CPublicVar
     {
-      
+        /// <summary>
+        /// Pulse modes stored with a key's pulse binding and passed to PRun.
+        /// </summary>
+        public enum TLkPulseMode
+        {
+            SGNL_WIDTH_MOD = 0,
+            SNGL_PULSE_MOD = 1,
+            PLUSE_TRAIN_MOD = 2
+        }
+
+        /// <summary>
+        /// Slider binding codes; 3 drives a DA channel in MAIN's main loop and AssocSta.shx.
+        /// </summary>
+        public enum TSliderAssocStatus
+        {
+            ast_DA = 3
+        }
 
 
     #region "句柄状态的公开函数集"
@@ -795,5 +811,30 @@ namespace CALROBEX
 
     #endregion
 
+    }
+
+    /// <summary>
+    /// Codes held by CPublicVar.WhoOnRightButton that FormADVar tells apart.
+    /// </summary>
+    enum WhoOnRigtButton_enum
+    {
+        WHOONRIGHTBUTTON_NIL = -1,
+        WHOONRIGHTBUTTON_ANALOG = 1,
+        WHOONRIGHTBUTTON_ANALOG_SEGMENT = 2,
+        WHOONRIGHTBUTTON_WAVE = 3,
+        WHOONRIGHTBUTTON_WAVE_SEGMENT = 4,
+        WHOONRIGHTBUTTON_DIGITAL = 5
+    }
+
+    /// <summary>
+    /// Segment and wave binding codes: 2 shows an AD channel, 3 a DA channel.
+    /// </summary>
+    enum AssocStatus_enum
+    {
+        ASSOCSTATUS_NIL = 0,
+        ASSOCSTATUS_NETIO_IN = 1,
+        ASSOCSTATUS_FILEIO_IN = 2,
+        ASSOCSTATUS_NETIO_OUT = 3,
+        ASSOCSTATUS_FILEIO_OUT = 4
     }
 }
