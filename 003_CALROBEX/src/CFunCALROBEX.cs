@@ -571,11 +571,11 @@ namespace CALROBEX
                 case 66100: { AC6610E_DA(hDevice, DAData, DACh); break; }
                 // This uses the same gain caching as board 411. dag0 and dag1 are shared by every
                 // board type on this instance.
-                case 66101: { switch (DACh) { case 0: { dag0 = dag; AC6610P_DA_Mode(hDevice, dag0, dag1); break; } case 1: { dag1 = dag; AC6610P_DA_Mode(hDevice, dag0, dag1); break; } } AC6610P_DA(hDevice, DAData, DACh); break; }
+                case 66101: { switch (DACh) { case 0: { dag0 = dag; AC6610P_DA_Mode(hDevice, dag0, dag1); break; } case 1: { dag1 = dag; AC6610P_DA_Mode(hDevice, dag0, dag1); break; } } AC6610P_DA(hDevice, DACh, DAData); break; }
                 // This uses the same gain caching as board 66101.
-                case 6612: { switch (DACh) { case 0: { dag0 = dag; AC6612_DA_Mode(hDevice, dag0, dag1); break; } case 1: { dag1 = dag; AC6612_DA_Mode(hDevice, dag0, dag1); break; } } AC6612_DA(hDevice, DAData, DACh); break; }
+                case 6612: { switch (DACh) { case 0: { dag0 = dag; AC6612_DA_Mode(hDevice, dag0, dag1); break; } case 1: { dag1 = dag; AC6612_DA_Mode(hDevice, dag0, dag1); break; } } AC6612_DA(hDevice, DACh, DAData); break; }
                 // This uses the same gain caching as board 66101.
-                case 6613: { switch (DACh) { case 0: { dag0 = dag; AC6613_DA_Mode(hDevice, dag0, dag1); break; } case 1: { dag1 = dag; AC6613_DA_Mode(hDevice, dag0, dag1); break; } } AC6613_DA(hDevice, DAData, DACh); break; }
+                case 6613: { switch (DACh) { case 0: { dag0 = dag; AC6613_DA_Mode(hDevice, dag0, dag1); break; } case 1: { dag1 = dag; AC6613_DA_Mode(hDevice, dag0, dag1); break; } } AC6613_DA(hDevice, DACh, DAData); break; }
                 // These drivers take no gain, so dag is not used.
                 case 6631: { AC6631_DA(hDevice, DACh, DAData); break; }
                 case 6632: { AC6632_DA(hDevice, DACh, DAData); break; }
