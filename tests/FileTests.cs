@@ -57,19 +57,26 @@ namespace Tests
         }
 
         /// <summary>
-        /// Every binding that AssocSta.shx holds, as one string.
+        /// Sets every binding that AssocSta.shx holds to 7.
         /// </summary>
-        private string Bindings()
+        private void Clear()
         {
-            StringBuilder all = new StringBuilder();
             for (int i = 0; i < 8; i++)
-                all.Append(string.Join(",", pv.GetLedAssocStatus(i), pv.GetLedAssocDataDI(i), pv.GetLedDIStatusINV(i), pv.GetLedAssocDataDO(i), pv.GetLedDOStatusINV(i), pv.GetLedAssocStaAD(i), pv.GetLedAssocADCH(i), pv.GetLedAssocDataAD(i), pv.GetKeyAssocStatus(i), pv.GetKeyAssocDataDO(i), pv.GetKeyDOStatusINV(i)) + ";");
+            {
+                pv.SetLedAssocDataDI(7, i); pv.SetLedDIStatusINV(false, i); pv.SetLedAssocDataDO(7, i); pv.SetLedDOStatusINV(false, i);
+                pv.SetLedAssocStaAD(7, i); pv.SetLedAssocADCH(7, i); pv.SetLedAssocDataAD(7, i); pv.SetKeyAssocDataDO(7, i); pv.SetKeyDOStatusINV(false, i);
+            }
             for (int i = 0; i < 5; i++)
-                all.Append(string.Join(",", pv.GetSegmentAssocStatus(i), pv.GetSegmentAssocADCh(i), pv.GetSegmentAssocADVarBi(i), pv.GetSegmentAssocADVarK(i), pv.GetSegmentAssocADVarOffset(i), pv.GetSegmentAssocDACh(i), pv.GetSegmentAssocDAVarBi(i), pv.GetSegmentAssocDAVarK(i), pv.GetSegmentAssocDAVarOffset(i),
-                    pv.GetWaveAssocStatus(i), pv.GetWaveAssocADCh(i), pv.GetWaveAssocADVarBi(i), pv.GetWaveAssocADVarK(i), pv.GetWaveAssocADVarOffset(i), pv.GetWaveAssocDACh(i), pv.GetWaveAssocDAVarBi(i), pv.GetWaveAssocDAVarK(i), pv.GetWaveAssocDAVarOffset(i)) + ";");
+            {
+                pv.SetSegmentAssocADCh(7, i); pv.SetSegmentAssocADVarBi(7, i); pv.SetSegmentAssocADVarK(7, i); pv.SetSegmentAssocADVarOffset(7, i);
+                pv.SetSegmentAssocDACh(7, i); pv.SetSegmentAssocDAVarBi(7, i); pv.SetSegmentAssocDAVarK(7, i); pv.SetSegmentAssocDAVarOffset(7, i);
+                pv.SetWaveAssocADCh(7, i); pv.SetWaveAssocADVarBi(7, i); pv.SetWaveAssocADVarK(7, i); pv.SetWaveAssocADVarOffset(7, i);
+                pv.SetWaveAssocDACh(7, i); pv.SetWaveAssocDAVarBi(7, i); pv.SetWaveAssocDAVarK(7, i); pv.SetWaveAssocDAVarOffset(7, i);
+            }
             for (int i = 0; i < 2; i++)
-                all.Append(string.Join(",", pv.GetSliderAssocStatus(i), pv.GetSliderAssocDACh(i), pv.GetSliderAssocDAG(i)) + ";");
-            return all.ToString();
+            {
+                pv.SetSliderAssocDACh(i, 7); pv.SetSliderAssocDAG(i, 7);
+            }
         }
 
         [Fact]
@@ -101,16 +108,13 @@ namespace Tests
                 pv.SetWaveAssocDAVarK(-1.5, 4);
                 pv.SetSliderAssocDACh(1, 0);
                 pv.SetSliderAssocDAG(1, 8);
-                string saved = Bindings();
                 Ui.Call(main, "SaveAssocDataToTxt", "AssocSta.shx");
-                pv.SetLedAssocStatus(0, 3);
-                pv.SetLedAssocDataAD(1, 3);
-                pv.SetKeyDOStatusINV(false, 4);
-                pv.SetSegmentAssocADVarK(9, 1);
-                pv.SetWaveAssocDAVarK(9, 4);
-                pv.SetSliderAssocDAG(1, 0);
+                Clear();
                 Ui.Call(main, "ReadAssocDataFromTxt", "AssocSta.shx");
-                Assert.Equal(saved, Bindings());
+                Ui.Call(main, "SaveAssocDataToTxt", "again.shx");
+                Assert.Equal(File.ReadAllText("AssocSta.shx"), File.ReadAllText("again.shx"));
+                Assert.Equal(1.5, pv.GetSegmentAssocADVarK(1));
+                Assert.True(pv.GetKeyDOStatusINV(4));
             }
         }
 
