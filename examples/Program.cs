@@ -21,7 +21,7 @@ namespace LibraryExample
             }
             catch (AxHost.InvalidActiveXStateException ex)
             {
-                Console.WriteLine("AxiptPlugin.getVersion: " + ex);
+                Console.WriteLine("AxiptPlugin.getVersion: " + ex.GetType().Name + " " + ex);
             }
 
             // The interop's event provider creates the sink; its constructor is internal.
