@@ -119,5 +119,15 @@ namespace Tests
             Assert.Equal(100, fun.CalroBex_AD(h, 0, 0, 0, 1));
             Assert.Equal(300, fun.CalroBex_AD(h, 2, 0, 0, 1));
         }
+
+        [Fact]
+        public void Board6612WritesTheDaValueToItsChannel()
+        {
+            new CPublicVar().SetBoardType(6612, 14);
+            CFunCALROBEX fun = new CFunCALROBEX();
+            IntPtr h = fun.CalroBex_OpenDevice(0);
+            fun.CalroBex_DA(h, 1, 2, 250);
+            Assert.Equal(250, fun.CalroBex_AD(h, 1, 0, 0, 1));
+        }
     }
 }
