@@ -157,6 +157,27 @@ namespace Tests
         }
 
         [Fact]
+        public void OpeningAnotherKeyKeepsItsDoAndThePulseKeyShowsItsPulse()
+        {
+            RightClickKey(2);
+            Bind<FormAssoc>(form =>
+            {
+                Check(form, "radioButton_Pulse");
+                Pick(form, "comboBox_PWM", 1);
+            });
+            RightClickKey(3);
+            Bind<FormAssoc>(form => { });
+            Assert.Equal(1, pv.GetKeyAssocStatus(3));
+            Assert.Equal(3, pv.GetKeyAssocDataDO(3));
+
+            RightClickKey(2);
+            string shown = null;
+            Bind<FormAssoc>(form => shown = Ui.Get<RadioButton>(form, "radioButton_Pulse").Checked + " "
+                + Ui.Get<ComboBox>(form, "comboBox_PWM").SelectedIndex);
+            Assert.Equal("True 1", shown);
+        }
+
+        [Fact]
         public void SliderBindsToADaChannelAndGain()
         {
             Ui.Call(main, "Slider1_OnMouseDown", main.Slider1, new IiSliderXEvents_OnMouseDownEvent { button = 2 });

@@ -690,11 +690,13 @@ namespace CALROBEX
             groupBox_DAAssocData.Hide();
             groupBox_PWMAssocData.Hide();
 
-            // CheckedChanged is raised both when DO becomes checked and when it loses the check,
-            // and Checked is not tested here. Leaving DO for another mode therefore also reruns
-            // these two writers for the right-clicked element.
-            comboBox_DO_SelectedIndexChanged(sender, e);
-            checkBox_LedDOStatusINV_CheckedChanged(sender, e);
+            // CheckedChanged is raised both when DO becomes checked and when it loses the check;
+            // only the first writes the shown DO channel and invert flag to the right-clicked element.
+            if (radioButton_DO.Checked)
+            {
+                comboBox_DO_SelectedIndexChanged(sender, e);
+                checkBox_LedDOStatusINV_CheckedChanged(sender, e);
+            }
         }
 
         /// <summary>
@@ -865,7 +867,6 @@ namespace CALROBEX
                             }
                             break;
                         case 1:                                         //LED右击关联状态为AssocDO
-                            radioButton_DO.Checked = true;
                             // Writes the same channel and status 1 back through
                             // comboBox_DO_SelectedIndexChanged. The stored value must be 0..7.
                             comboBox_DO.SelectedIndex = PublicFun.GetLedAssocDataDO(PublicFun.GetWhichLedOnRightButton());
@@ -877,6 +878,7 @@ namespace CALROBEX
                             {
                                 checkBox_LedDOStatusINV.Checked = false;
                             }
+                            radioButton_DO.Checked = true;
                             break;
                         case 2:                                         //LED右击关联状态为AssocAD
                             radioButton_AD.Checked = true;
@@ -898,7 +900,6 @@ namespace CALROBEX
                         case 0:                                         //按键右击关联状态为AssocDI
                             break;
                         case 1:                                         //按键右击关联数据为AssocDO
-                            radioButton_DO.Checked = true;
                             radioButton_DI.Enabled = false;
                             radioButton_AD.Enabled = false;
                             radioButton_DA.Enabled = false;
@@ -911,13 +912,13 @@ namespace CALROBEX
                             {
                                 checkBox_LedDOStatusINV.Checked = false;
                             }
+                            radioButton_DO.Checked = true;
                             break;
                         case 2:                                         //按键右击关联状态为AssocAD
                             break;
                         case 3:                                         //按键右击关联状态为DA
                             break;
                         case 4:                                         //按键右击关联状态为PWM
-                            radioButton_DO.Checked = false;
                             radioButton_DI.Enabled = false;
                             radioButton_AD.Enabled = false;
                             radioButton_DA.Enabled = false;
@@ -925,6 +926,8 @@ namespace CALROBEX
                             // from GetKeyAssocDataPWM.
                             int[] ch = new int[1]; int[] mode = new int[1]; int[] pData0 = new int[1]; int[] pData1 = new int[1];
                             comboBox_PWM.SelectedIndex= PublicFun.GetKeyAssocDataPWM(PublicFun.GetWhichKeyOnRightButton(), ch, mode, pData0, pData1);
+                            // Checked after the read: checking it runs AssocPWMtoKEY with what the controls show.
+                            radioButton_Pulse.Checked = true;
                             comboBox_PWM.SelectedIndex = ch[0];
                             pStatus = mode[0];
                             switch (pStatus)
