@@ -116,19 +116,19 @@ namespace Tests
         }
 
         [Fact]
-        public void KeyInPulseModeRunsItsPulseWithTheStoredData()
+        public void KeyInPulseModeRunsItsChannelWithTheStoredData()
         {
-            pv.SetKeyAssocStatus(4, 1);
-            pv.SetKeyAssocDataPWM(1, 1, 2, 300, 400);
-            main.KEY1.Active = true;
+            pv.SetKeyAssocStatus(4, 2);
+            pv.SetKeyAssocDataPWM(2, 0, 2, 300, 400);
+            main.KEY2.Active = true;
             MainLoop();
-            Assert.True(Ui.Get<bool[]>(main, "PRun")[1]);
-            Assert.Equal(2, Ui.Get<int[]>(main, "PMode")[1]);
-            Assert.Equal(300, Ui.Get<int[]>(main, "PData0")[1]);
-            Assert.Equal(400, Ui.Get<int[]>(main, "PData1")[1]);
-            main.KEY1.Active = false;
+            Assert.True(Ui.Get<bool[]>(main, "PRun")[0]);
+            Assert.Equal(2, Ui.Get<int[]>(main, "PMode")[0]);
+            Assert.Equal(300, Ui.Get<int[]>(main, "PData0")[0]);
+            Assert.Equal(400, Ui.Get<int[]>(main, "PData1")[0]);
+            main.KEY2.Active = false;
             MainLoop();
-            Assert.False(Ui.Get<bool[]>(main, "PRun")[1]);
+            Assert.False(Ui.Get<bool[]>(main, "PRun")[0]);
         }
 
         [Fact]

@@ -843,26 +843,25 @@ namespace CALROBEX
 					case 3:
 						break;
 
-					// Binding 4 stores the PWM settings under the channel that GetKeyAssocDataPWM
-					// reports, and sets PRun for this key slot. timer_FunData_Tick reads only
-					// PRun[0] and PRun[1].
+					// Binding 4 stores the PWM settings and sets PRun under the channel that
+					// GetKeyAssocDataPWM reports. timer_FunData_Tick reads PRun[0] and PRun[1].
 					case 4:
+						// One-element arrays serve as out parameters for GetKeyAssocDataPWM.
+						ch = new int[] {0};
+						mode = new int[1];
+						data0 = new int[1];
+						data1 = new int[1];
+						PublicFun.GetKeyAssocDataPWM(i, ch, mode, data0, data1);
 						if (KEY_Status(i))
 						{
-							// One-element arrays serve as out parameters for GetKeyAssocDataPWM.
-							ch = new int[] {0};
-							mode = new int[1];
-							data0 = new int[1];
-							data1 = new int[1];
-							PublicFun.GetKeyAssocDataPWM(i, ch, mode, data0, data1);
 							PMode[ch[0]] = mode[0];
 							PData0[ch[0]] = data0[0];
 							PData1[ch[0]] = data1[0];
-							PRun[i] = true;
+							PRun[ch[0]] = true;
 						}
 						else
 						{
-							PRun[i] = false;
+							PRun[ch[0]] = false;
 						}
 						break;
 				}
@@ -1060,8 +1059,8 @@ namespace CALROBEX
 			{
 				DIData = wwlabfun.CalroBex_DI(hDevice);
 				wwlabfun.CalroBex_DO(hDevice, DOData);
-				// PWM channel 0 is started once per off-to-on change. PEnd sets PWMStatus(0) true,
-				// and the first run clears it, so PRun is not reissued while the output stays on.
+				// Each PWM channel is started once per off-to-on change. PEnd sets its PWMStatus
+				// true, and the first run clears it, so PRun is not reissued while the output stays on.
 				if (PRun[0])
 				{
 					if (PublicFun.GetPWMStatus(0))
@@ -1075,12 +1074,13 @@ namespace CALROBEX
 					wwlabfun.CalroBex_PEnd(hDevice, 0);
 					PublicFun.SetPWMStatus(0, true);
 				}
-				// Channel 1 calls PRun on every tick while running. PWMStatus(1) is only written
-				// here, never read.
 				if (PRun[1])
 				{
-					wwlabfun.CalroBex_PRun(hDevice, 1, PMode[1], PData0[1], PData1[1]);
-					PublicFun.SetPWMStatus(1, false);
+					if (PublicFun.GetPWMStatus(1))
+					{
+						wwlabfun.CalroBex_PRun(hDevice, 1, PMode[1], PData0[1], PData1[1]);
+						PublicFun.SetPWMStatus(1, false);
+					}
 				}
 				else
 				{
