@@ -228,6 +228,17 @@ namespace Tests
             bool da = false;
             Bind<FormADVar>(form => da = Ui.Get<RadioButton>(form, "radioButton_DA").Checked && Ui.Get<TextBox>(form, "textBox_DAk").Text == "2.00");
             Assert.True(da);
+
+            Bind<FormADVar>(form =>
+            {
+                Type(form, "textBox_DACH", "");
+                Ui.Get<Button>(form, "button_SAVE").PerformClick();
+                Check(form, "radioButton_AD");
+                Type(form, "textBox_adch", "");
+                Ui.Get<Button>(form, "button_SAVE").PerformClick();
+            });
+            Assert.Equal(2, pv.GetSegmentAssocStatus(3));
+            Assert.Equal(new[] { 2, 1 }, new[] { pv.GetSegmentAssocADCh(3), pv.GetSegmentAssocDACh(3) });
         }
 
         [Fact]
@@ -250,6 +261,8 @@ namespace Tests
                 Type(form, "textBox_k", "3");
                 Type(form, "textBox_offset", "2");
                 Ui.Get<Button>(form, "button_SAVE").PerformClick();
+                Type(form, "textBox_WaveCH", "");
+                Ui.Get<Button>(form, "button_SAVE").PerformClick();
             });
             Assert.Equal(3, pv.GetWaveAssocStatus(2));
             Assert.Equal(new double[] { 1, 7, 0.5, 9 }, new double[] { pv.GetWaveAssocDACh(2), pv.GetWaveAssocDAVarBi(2), pv.GetWaveAssocDAVarK(2), pv.GetWaveAssocDAVarOffset(2) });
@@ -268,6 +281,7 @@ namespace Tests
         [InlineData("12.34", 12.34)]
         [InlineData("1.05", 1.05)]
         [InlineData("5.", 5.0)]
+        [InlineData(".5", 0.5)]
         [InlineData("7", 7.0)]
         [InlineData("", 0.0)]
         public void GetKReadsDigitsAroundThePoint(string text, double k)

@@ -73,8 +73,10 @@ namespace CALROBEX
                 case ((int)WhoOnRigtButton_enum.WHOONRIGHTBUTTON_WAVE_SEGMENT):
                     label_WaveCH.Show();
                     textBox_WaveCH.Show();
-                    // At load the box still holds the designer's "0", so wave channel 0 is read
-                    // first. Typing another channel reloads through textBox_WaveCH_TextChanged.
+                    // The first load reads the designer's "0", a later one the channel last typed.
+                    // Typing another channel reloads through textBox_WaveCH_TextChanged, and an
+                    // empty box, as there, reads nothing.
+                    if (textBox_WaveCH.Text == "") break;
                     status = PublicFun.GetWaveAssocStatus(int.Parse(textBox_WaveCH.Text));
                     switch (status)
                     {
@@ -131,12 +133,13 @@ namespace CALROBEX
                         // 2100, bi 2048, k 0.50, offset 10 gives 52 * 0.5 + 10 = 36. k is always
                         // written, so an empty k box stores 0.
                         PublicFun.SetSegmentAssocADVarK(GetK(textBox_k), PublicFun.GetWhichSegmentOnRightButton());
-                        // An empty bi or offset box keeps the stored value instead of writing one.
+                        // An empty bi, offset or channel box keeps the stored value instead of
+                        // writing one.
                         if (textBox_bi.Text != null & textBox_bi.Text != "" ) PublicFun.SetSegmentAssocADVarBi(int.Parse(textBox_bi.Text), PublicFun.GetWhichSegmentOnRightButton());
                         if (textBox_offset.Text != null & textBox_offset.Text != "") PublicFun.SetSegmentAssocADVarOffset(int.Parse(textBox_offset.Text), PublicFun.GetWhichSegmentOnRightButton());
                         // Marks this target as an AD link, replacing a DA status set earlier.
                         PublicFun.SetSegmentAssocStatus((int)AssocStatus_enum.ASSOCSTATUS_FILEIO_IN, PublicFun.GetWhichSegmentOnRightButton());
-                        PublicFun.SetSegmentAssocADCh(int.Parse(textBox_adch.Text), PublicFun.GetWhichSegmentOnRightButton());
+                        if (textBox_adch.Text != "") PublicFun.SetSegmentAssocADCh(int.Parse(textBox_adch.Text), PublicFun.GetWhichSegmentOnRightButton());
                         int status = PublicFun.GetSegmentAssocStatus(PublicFun.GetWhichSegmentOnRightButton());
                         switch (status)
                         {
@@ -156,12 +159,14 @@ namespace CALROBEX
                         break;
                     case ((int)WhoOnRigtButton_enum.WHOONRIGHTBUTTON_WAVE_SEGMENT):
                         // The index is read from the current WaveCH text, so values go to the
-                        // channel now typed in the box.
+                        // channel now typed in the box. An empty box names no channel and saves
+                        // nothing.
+                        if (textBox_WaveCH.Text == "") break;
                         PublicFun.SetWaveAssocADVarK(GetK(textBox_k), int.Parse(textBox_WaveCH.Text));
                         if (textBox_bi.Text != null & textBox_bi.Text != "") PublicFun.SetWaveAssocADVarBi(int.Parse(textBox_bi.Text), int.Parse(textBox_WaveCH.Text));
                         if (textBox_offset.Text != null & textBox_offset.Text != "") PublicFun.SetWaveAssocADVarOffset(int.Parse(textBox_offset.Text), int.Parse(textBox_WaveCH.Text));
                         PublicFun.SetWaveAssocStatus((int)AssocStatus_enum.ASSOCSTATUS_FILEIO_IN, int.Parse(textBox_WaveCH.Text));
-                        PublicFun.SetWaveAssocADCh(int.Parse(textBox_adch.Text), int.Parse(textBox_WaveCH.Text));
+                        if (textBox_adch.Text != "") PublicFun.SetWaveAssocADCh(int.Parse(textBox_adch.Text), int.Parse(textBox_WaveCH.Text));
                         status = PublicFun.GetWaveAssocStatus(int.Parse(textBox_WaveCH.Text));
                         switch (status)
                         {
@@ -197,7 +202,7 @@ namespace CALROBEX
                         if (textBox_DAoffset.Text != null & textBox_DAoffset.Text != "")PublicFun.SetSegmentAssocDAVarOffset(int.Parse(textBox_DAoffset.Text), PublicFun.GetWhichSegmentOnRightButton());
                         // Marks this target as a DA link, replacing an AD status set earlier.
                         PublicFun.SetSegmentAssocStatus((int)AssocStatus_enum.ASSOCSTATUS_NETIO_OUT, PublicFun.GetWhichSegmentOnRightButton());
-                        PublicFun.SetSegmentAssocDACh(int.Parse(textBox_DACH.Text), PublicFun.GetWhichSegmentOnRightButton());
+                        if (textBox_DACH.Text != "") PublicFun.SetSegmentAssocDACh(int.Parse(textBox_DACH.Text), PublicFun.GetWhichSegmentOnRightButton());
                         int status = PublicFun.GetSegmentAssocStatus(PublicFun.GetWhichSegmentOnRightButton());
                         switch (status)
                         {
@@ -216,11 +221,12 @@ namespace CALROBEX
                     case ((int)WhoOnRigtButton_enum.WHOONRIGHTBUTTON_WAVE):
                         break;
                     case ((int)WhoOnRigtButton_enum.WHOONRIGHTBUTTON_WAVE_SEGMENT):
+                        if (textBox_WaveCH.Text == "") break;
                         PublicFun.SetWaveAssocDAVarK(GetK(textBox_DAk), int.Parse(textBox_WaveCH.Text));
                         if (textBox_DAbi.Text != null & textBox_DAbi.Text != "") PublicFun.SetWaveAssocDAVarBi(int.Parse(textBox_DAbi.Text), int.Parse(textBox_WaveCH.Text));
                         if (textBox_DAoffset.Text != null & textBox_DAoffset.Text != "") PublicFun.SetWaveAssocDAVarOffset(int.Parse(textBox_DAoffset.Text), int.Parse(textBox_WaveCH.Text));
                         PublicFun.SetWaveAssocStatus((int)AssocStatus_enum.ASSOCSTATUS_NETIO_OUT, int.Parse(textBox_WaveCH.Text));
-                        PublicFun.SetWaveAssocDACh(int.Parse(textBox_DACH.Text), int.Parse(textBox_WaveCH.Text));
+                        if (textBox_DACH.Text != "") PublicFun.SetWaveAssocDACh(int.Parse(textBox_DACH.Text), int.Parse(textBox_WaveCH.Text));
                         status = PublicFun.GetWaveAssocStatus(int.Parse(textBox_WaveCH.Text));
                         switch (status)
                         {
@@ -274,7 +280,8 @@ namespace CALROBEX
             if(ifdec)
             {
                 temp = textBox.Text.Substring(0, ptpos);
-                getk = int.Parse(temp);
+                // A leading point leaves no integer part, so ".5" is read as 0.5.
+                if (temp != "") getk = int.Parse(temp);
                 // Skips the fraction when the point is the last character, so "5." is read as 5.
                 if(textBox.Text.Length-ptpos != 1)
                 {
