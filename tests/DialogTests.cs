@@ -103,6 +103,7 @@ namespace Tests
                 Check(form, "radioButton_AD");
                 Pick(form, "comboBox_ADCH", 3);
                 Pick(form, "comboBox_ADStatus", 1);
+                Type(form, "textBox_ADDATA", "-");
                 Type(form, "textBox_ADDATA", "250");
             });
             Assert.Equal(2, pv.GetLedAssocStatus(7));
@@ -130,6 +131,14 @@ namespace Tests
         [Fact]
         public void KeyBindsToAnInvertedDoBitOrAPulse()
         {
+            int[] ch = new int[1], mode = new int[1], data0 = new int[1], data1 = new int[1];
+            pv.SetKeyAssocStatus(4, 6);
+            pv.SetKeyAssocDataPWM(6, 1, 1, 20, 30);
+            RightClickKey(6);
+            Bind<FormAssoc>(form => Type(form, "textBox_pData0", "40"));
+            pv.GetKeyAssocDataPWM(6, ch, mode, data0, data1);
+            Assert.Equal(new[] { 1, 1, 40, 30 }, new[] { ch[0], mode[0], data0[0], data1[0] });
+
             RightClickKey(3);
             Bind<FormAssoc>(form =>
             {
@@ -150,7 +159,6 @@ namespace Tests
                 Type(form, "textBox_pData0", "20");
                 Type(form, "textBox_pData1", "30");
             });
-            int[] ch = new int[1], mode = new int[1], data0 = new int[1], data1 = new int[1];
             pv.GetKeyAssocDataPWM(5, ch, mode, data0, data1);
             Assert.Equal(4, pv.GetKeyAssocStatus(5));
             Assert.Equal(new[] { 1, 1, 20, 30 }, new[] { ch[0], mode[0], data0[0], data1[0] });

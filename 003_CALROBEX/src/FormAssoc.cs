@@ -661,8 +661,10 @@ namespace CALROBEX
         private void textBox_ADDATA_TextChanged(object sender, EventArgs e)
         {
             
-            // An empty box is skipped, so clearing the text leaves the stored threshold unchanged.
-            if(textBox_ADDATA.Text == null || textBox_ADDATA.Text == "")
+            // Text that is not a number, such as an empty box or a lone minus sign, is skipped and
+            // leaves the stored threshold unchanged.
+            int addata;
+            if(!int.TryParse(textBox_ADDATA.Text, out addata))
             {
                 return;
             }
@@ -673,7 +675,7 @@ namespace CALROBEX
             switch(PublicFun.GetWhoOnRightButton())
             {
                 case 0:                                                                 //LED被右击
-                    PublicFun.SetLedAssocDataAD(int.Parse(textBox_ADDATA.Text), PublicFun.GetWhichLedOnRightButton());
+                    PublicFun.SetLedAssocDataAD(addata, PublicFun.GetWhichLedOnRightButton());
                     PublicFun.SetLedAssocStatus(2, PublicFun.GetWhichLedOnRightButton());//2 -- AssocAD
                     break;
                 case 1:
@@ -769,6 +771,8 @@ namespace CALROBEX
         /// </summary>
         private void checkBox_LedDIStatusINV_CheckedChanged(object sender, EventArgs e)
         {
+            // Only an LED keeps a DI invert flag.
+            if (PublicFun.GetWhoOnRightButton() != 0) return;
             if(checkBox_LedDIStatusINV.Checked)
             {
                 PublicFun.SetLedDIStatusINV(true, PublicFun.GetWhichLedOnRightButton());
@@ -1080,11 +1084,11 @@ namespace CALROBEX
 
         /// <summary>
         /// Writes the pulse channel, pMode and both pData values for a right-clicked key and sets
-        /// its status to 4 (PWM). LEDs store nothing here.
+        /// its status to 4 (PWM), while 脉冲 is checked. LEDs store nothing here.
         /// </summary>
         private void AssocPWMtoKEY()
         {
-            if (comboBox_DO.SelectedIndex < 0)
+            if (!radioButton_Pulse.Checked)
             {
                 return;
             }
