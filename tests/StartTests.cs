@@ -30,6 +30,22 @@ namespace Tests
         }
 
         [Fact]
+        public void NoBoardIsOpenedWhileFormInitIsShown()
+        {
+            Ui.NewWorkFolder();
+            new CPublicVar().SetHandleIsOk(false);
+            bool opened = true;
+            Ui.WhenShown<FormInit>(form =>
+            {
+                for (DateTime end = DateTime.Now.AddMilliseconds(400); DateTime.Now < end; )
+                    Application.DoEvents();
+                opened = new CPublicVar().GetHandleIsOk();
+            });
+            new MAIN().Dispose();
+            Assert.False(opened);
+        }
+
+        [Fact]
         public void ClosingFormInitWithoutOkKeepsTheBoard()
         {
             Ui.NewWorkFolder();

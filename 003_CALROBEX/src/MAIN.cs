@@ -116,7 +116,11 @@ namespace CALROBEX
 			// By default only plot channel 0 is drawn. PosSzie.shx can change this on load.
 			WaveChShowFlag[0] = true;
             frmInit.StartPosition = FormStartPosition.CenterScreen;
+			// The board timer waits while the dialog's own message loop runs, so no board is
+			// opened before one is chosen. It next ticks after the bindings below are set.
+			timer_FunData.Enabled = false;
 			frmInit.ShowDialog();
+			timer_FunData.Enabled = true;
 			PublicFun.SetHandleIsOk(false);
 			// Default bindings: LED n follows DI bit n, KEY n drives DO bit n, and nothing is
 			// inverted.
