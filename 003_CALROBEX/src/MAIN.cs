@@ -1532,10 +1532,10 @@ namespace CALROBEX
 				string content = _rstream.ReadLine();
 				string ControlName = "WaveCHshow" + i.ToString();
 				if (ControlName != content)
-					return;
+					{ _rstream.Close(); return; }
 				content = _rstream.ReadLine();
 				if (!content.Contains("Show="))
-					return;
+					{ _rstream.Close(); return; }
 				if (content.Contains("True"))
 				{
 					WaveChShowFlag[i] = true;
@@ -1815,10 +1815,10 @@ namespace CALROBEX
 				string content = _rstream.ReadLine();
 				string ControlName = "LED" + i.ToString();
 				if (ControlName != content)
-					return;
+					{ _rstream.Close(); return; }
 				content = _rstream.ReadLine();
 				if (!content.Contains("绑定状态="))
-					return;
+					{ _rstream.Close(); return; }
 				int assocsta = int.Parse(content.Substring("绑定状态=".Length, content.Length - "绑定状态=".Length));
 				PublicFun.SetLedAssocStatus(assocsta, i);
 				switch (assocsta)
@@ -1921,10 +1921,10 @@ namespace CALROBEX
 				string content = _rstream.ReadLine();
 				string ControlName = "KEY" + j.ToString();
 				if (ControlName != content)
-					return;
+					{ _rstream.Close(); return; }
 				content = _rstream.ReadLine();
 				if (!content.Contains("绑定状态="))
-					return;
+					{ _rstream.Close(); return; }
 				int assocsta = int.Parse(content.Substring("绑定状态=".Length, content.Length - "绑定状态=".Length));
 				PublicFun.SetKeyAssocStatus(assocsta, j);
 				switch (assocsta)
@@ -1973,10 +1973,10 @@ namespace CALROBEX
 				string content = _rstream.ReadLine();
 				string ControlName = "Segment" + k.ToString();
 				if (ControlName != content)
-					return;
+					{ _rstream.Close(); return; }
 				content = _rstream.ReadLine();
 				if (!content.Contains("绑定状态="))
-					return;
+					{ _rstream.Close(); return; }
 				int assocsta = int.Parse(content.Substring("绑定状态=".Length, content.Length - "绑定状态=".Length));
 				PublicFun.SetSegmentAssocStatus(assocsta, k);
 				switch (assocsta)
@@ -2082,20 +2082,20 @@ namespace CALROBEX
 				string content = _rstream.ReadLine();
 				string ControlName = "TEXT" + m.ToString();
 				if (ControlName != content)
-					return;
+					{ _rstream.Close(); return; }
 				content = _rstream.ReadLine();
 				if (!content.Contains("没有绑定任何状态"))
-					return;
+					{ _rstream.Close(); return; }
 			}
 			for (int n = 0; n < 5; n++)
 			{
 				string content = _rstream.ReadLine();
 				string ControlName = "Wave" + n.ToString();
 				if (ControlName != content)
-					return;
+					{ _rstream.Close(); return; }
 				content = _rstream.ReadLine();
 				if (!content.Contains("绑定状态="))
-					return;
+					{ _rstream.Close(); return; }
 				int assocsta = int.Parse(content.Substring("绑定状态=".Length, content.Length - "绑定状态=".Length));
 				PublicFun.SetWaveAssocStatus(assocsta, n);
 				switch (assocsta)
@@ -2199,10 +2199,10 @@ namespace CALROBEX
 				string content = _rstream.ReadLine();
 				string ControlName = "Slider" + sliderNum.ToString();
 				if (ControlName != content)
-					return;
+					{ _rstream.Close(); return; }
 				content = _rstream.ReadLine();
 				if (!content.Contains("绑定状态="))
-					return;
+					{ _rstream.Close(); return; }
 				int assocsta = int.Parse(content.Substring("绑定状态=".Length, content.Length - "绑定状态=".Length));
 				PublicFun.SetSliderAssocStatus(assocsta, sliderNum);
 				switch (assocsta)
