@@ -136,10 +136,13 @@ namespace Tests
             Assert.Equal(300, fun.CalroBex_AD(h, 2, 0, 0, 1));
         }
 
-        [Fact]
-        public void Board6612WritesTheDaValueToItsChannel()
+        [Theory]
+        [InlineData(66101, 13)]
+        [InlineData(6612, 14)]
+        [InlineData(6613, 15)]
+        public void BoardWithTwoArgumentDaWritesTheValueToItsChannel(int board, int index)
         {
-            new CPublicVar().SetBoardType(6612, 14);
+            new CPublicVar().SetBoardType(board, index);
             CFunCALROBEX fun = new CFunCALROBEX();
             IntPtr h = fun.CalroBex_OpenDevice(0);
             fun.CalroBex_DA(h, 1, 2, 250);
