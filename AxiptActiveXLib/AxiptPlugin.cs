@@ -37,8 +37,7 @@ namespace AxiptActiveXLib
                 throw new InvalidActiveXStateException("wysRepaintImage", ActiveXInvokeKind.MethodInvoke);
             // The result comes back untyped, exactly as the control produced it. Callers cast it
             // themselves, and nothing in this class checks it for an error value.
-            object result = ocx.wysRepaintImage();
-            return result;
+            return ocx.wysRepaintImage();
         }
         /// <summary>
         /// Fourteen arguments are forwarded by position, so their order must match the control's
@@ -49,8 +48,7 @@ namespace AxiptActiveXLib
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("wysCreateStdImage", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.wysCreateStdImage(imageType, imageId, imagePos, imageSize, imageColor, buttonSize, buttonColor, fontType, fontColor, captchaLen, logoSize, logoBuffer, logoSignatureLen, logosignatureBuffer);
-            return result;
+            return ocx.wysCreateStdImage(imageType, imageId, imagePos, imageSize, imageColor, buttonSize, buttonColor, fontType, fontColor, captchaLen, logoSize, logoBuffer, logoSignatureLen, logosignatureBuffer);
         }
         /// <summary>
         /// Six of these eight arguments are strings forwarded by position, so a reordering here is
@@ -60,15 +58,13 @@ namespace AxiptActiveXLib
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("wysProcessRemoteWysMessage", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.wysProcessRemoteWysMessage(sessionId, imageId, channelSetupMessage, b64EncToken, tokenFileName, remoteWysBuffer, framePosition, imageSize);
-            return result;
+            return ocx.wysProcessRemoteWysMessage(sessionId, imageId, channelSetupMessage, b64EncToken, tokenFileName, remoteWysBuffer, framePosition, imageSize);
         }
         public virtual object wysGetVersion(string wysVersion)
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("wysGetVersion", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.wysGetVersion(wysVersion);
-            return result;
+            return ocx.wysGetVersion(wysVersion);
         }
         /// <summary>
         /// The callback is passed by reference straight to the control, so anything the control
@@ -79,8 +75,7 @@ namespace AxiptActiveXLib
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("setMouseUpCallback", ActiveXInvokeKind.MethodInvoke);
-            bool result = ocx.setMouseUpCallback(ref mouseUpCallback);
-            return result;
+            return ocx.setMouseUpCallback(ref mouseUpCallback);
         }
         /// <summary>
         /// The callback is forwarded by reference in the same way as for setMouseUpCallback.
@@ -89,22 +84,19 @@ namespace AxiptActiveXLib
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("setMouseDownCallback", ActiveXInvokeKind.MethodInvoke);
-            bool result = ocx.setMouseDownCallback(ref mouseDownCallback);
-            return result;
+            return ocx.setMouseDownCallback(ref mouseDownCallback);
         }
         public virtual object wysProcessSubmitAndGetResponse()
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("wysProcessSubmitAndGetResponse", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.wysProcessSubmitAndGetResponse();
-            return result;
+            return ocx.wysProcessSubmitAndGetResponse();
         }
         public virtual object wysGetButtonUpCount()
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("wysGetButtonUpCount", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.wysGetButtonUpCount();
-            return result;
+            return ocx.wysGetButtonUpCount();
         }
         /// <summary>
         /// This is the same by-reference forwarding as the mouse callbacks, but here for display
@@ -114,64 +106,55 @@ namespace AxiptActiveXLib
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("setDisplayEventsCallback", ActiveXInvokeKind.MethodInvoke);
-            bool result = ocx.setDisplayEventsCallback(ref eventCallback);
-            return result;
+            return ocx.setDisplayEventsCallback(ref eventCallback);
         }
         public virtual object wysStatusToString(int wysStatus)
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("wysStatusToString", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.wysStatusToString(wysStatus);
-            return result;
+            return ocx.wysStatusToString(wysStatus);
         }
         public virtual object getPlatformInfo()
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("getPlatformInfo", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.getPlatformInfo();
-            return result;
+            return ocx.getPlatformInfo();
         }
         public virtual object isUpdaterPromptRequired()
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("isUpdaterPromptRequired", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.isUpdaterPromptRequired();
-            return result;
+            return ocx.isUpdaterPromptRequired();
         }
         public virtual object ihaStopInstance(int instanceID)
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("ihaStopInstance", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.ihaStopInstance(instanceID);
-            return result;
+            return ocx.ihaStopInstance(instanceID);
         }
         public virtual object getInstanceID(string appID)
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("getInstanceID", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.getInstanceID(appID);
-            return result;
+            return ocx.getInstanceID(appID);
         }
         public virtual object ihaInit()
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("ihaInit", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.ihaInit();
-            return result;
+            return ocx.ihaInit();
         }
         public virtual object ihaStartProvisioning(string appName)
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("ihaStartProvisioning", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.ihaStartProvisioning(appName);
-            return result;
+            return ocx.ihaStartProvisioning(appName);
         }
         public virtual object ihaSendData(string appName, int sessionHandle, int dataType, string b64Data)
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("ihaSendData", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.ihaSendData(appName, sessionHandle, dataType, b64Data);
-            return result;
+            return ocx.ihaSendData(appName, sessionHandle, dataType, b64Data);
         }
         /// <summary>
         /// expDataLen is passed through unchecked, so any limit on its range is enforced only by
@@ -181,22 +164,19 @@ namespace AxiptActiveXLib
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("ihaReceiveData", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.ihaReceiveData(appName, sessionHandle, dataType, expDataLen);
-            return result;
+            return ocx.ihaReceiveData(appName, sessionHandle, dataType, expDataLen);
         }
         public virtual object ihaDeInit()
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("ihaDeInit", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.ihaDeInit();
-            return result;
+            return ocx.ihaDeInit();
         }
         public virtual object ihaEndProvisioning(string appName, int sessionHandle, int expEncTokenLen, string encTokenFilename)
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("ihaEndProvisioning", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.ihaEndProvisioning(appName, sessionHandle, expEncTokenLen, encTokenFilename);
-            return result;
+            return ocx.ihaEndProvisioning(appName, sessionHandle, expEncTokenLen, encTokenFilename);
         }
         /// <summary>
         /// This takes the same first four arguments as ihaEndProvisioning. enableDomainBinding is
@@ -206,64 +186,55 @@ namespace AxiptActiveXLib
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("ihaEndProvisioningDomainBinding", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.ihaEndProvisioningDomainBinding(appName, sessionHandle, expEncTokenLen, encTokenFilename, enableDomainBinding, bindingDomain);
-            return result;
+            return ocx.ihaEndProvisioningDomainBinding(appName, sessionHandle, expEncTokenLen, encTokenFilename, enableDomainBinding, bindingDomain);
         }
         public virtual object ihaProcessSVPMessage(string appName, int sessionHandle, string b64Data)
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("ihaProcessSVPMessage", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.ihaProcessSVPMessage(appName, sessionHandle, b64Data);
-            return result;
+            return ocx.ihaProcessSVPMessage(appName, sessionHandle, b64Data);
         }
         public virtual object ihaGetSVPMessage(string appName, int sessionHandle, int expDataLen)
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("ihaGetSVPMessage", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.ihaGetSVPMessage(appName, sessionHandle, expDataLen);
-            return result;
+            return ocx.ihaGetSVPMessage(appName, sessionHandle, expDataLen);
         }
         public virtual object ihaSendAndReceiveData(string appName, int sessionHandle, int dataType, string b64InData, int expOutDataLen)
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("ihaSendAndReceiveData", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.ihaSendAndReceiveData(appName, sessionHandle, dataType, b64InData, expOutDataLen);
-            return result;
+            return ocx.ihaSendAndReceiveData(appName, sessionHandle, dataType, b64InData, expOutDataLen);
         }
         public virtual object ihaGetCapabilities(string appName, int type, int expDataLen)
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("ihaGetCapabilities", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.ihaGetCapabilities(appName, type, expDataLen);
-            return result;
+            return ocx.ihaGetCapabilities(appName, type, expDataLen);
         }
         public virtual object ihaGetVersion()
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("ihaGetVersion", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.ihaGetVersion();
-            return result;
+            return ocx.ihaGetVersion();
         }
         public virtual object ihaInstall(string appName, string srcFile)
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("ihaInstall", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.ihaInstall(appName, srcFile);
-            return result;
+            return ocx.ihaInstall(appName, srcFile);
         }
         public virtual object ihaUninstall(string appName)
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("ihaUninstall", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.ihaUninstall(appName);
-            return result;
+            return ocx.ihaUninstall(appName);
         }
         public virtual object ihaDoFWUpdate()
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("ihaDoFWUpdate", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.ihaDoFWUpdate();
-            return result;
+            return ocx.ihaDoFWUpdate();
         }
         /// <summary>
         /// The expected lengths are forwarded as given. This wrapper neither checks them nor
@@ -273,22 +244,19 @@ namespace AxiptActiveXLib
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("ihaGetOTP", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.ihaGetOTP(appName, sessionHandle, b64EncToken, b64VendorData, expOTPLen, expEncTokenLen, encTokenFilename);
-            return result;
+            return ocx.ihaGetOTP(appName, sessionHandle, b64EncToken, b64VendorData, expOTPLen, expEncTokenLen, encTokenFilename);
         }
         public virtual object ihaEnumerateTokensDomainBinding()
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("ihaEnumerateTokensDomainBinding", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.ihaEnumerateTokensDomainBinding();
-            return result;
+            return ocx.ihaEnumerateTokensDomainBinding();
         }
         public virtual object ihaDeleteTokenDomainBinding(string encTokenFilename)
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("ihaDeleteTokenDomainBinding", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.ihaDeleteTokenDomainBinding(encTokenFilename);
-            return result;
+            return ocx.ihaDeleteTokenDomainBinding(encTokenFilename);
         }
         /// <summary>
         /// The callback goes to the control by reference like the set*Callback members, but this
@@ -298,15 +266,13 @@ namespace AxiptActiveXLib
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("ihaRegisterEventCallback", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.ihaRegisterEventCallback(appID, ref eventCallback);
-            return result;
+            return ocx.ihaRegisterEventCallback(appID, ref eventCallback);
         }
         public virtual object ihaUnRegisterEventCallback(string appID)
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("ihaUnRegisterEventCallback", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.ihaUnRegisterEventCallback(appID);
-            return result;
+            return ocx.ihaUnRegisterEventCallback(appID);
         }
 
         // Methods returning string
@@ -314,8 +280,7 @@ namespace AxiptActiveXLib
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("getVersion", ActiveXInvokeKind.MethodInvoke);
-            string result = ocx.getVersion();
-            return result;
+            return ocx.getVersion();
         }
 
         /// <summary>
@@ -326,71 +291,61 @@ namespace AxiptActiveXLib
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("wysInit", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.wysInit(commsMode, appletId);
-            return result;
+            return ocx.wysInit(commsMode, appletId);
         }
         public virtual object wysEstablishSession()
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("wysEstablishSession", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.wysEstablishSession();
-            return result;
+            return ocx.wysEstablishSession();
         }
         public virtual object wysDeInit()
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("wysDeInit", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.wysDeInit();
-            return result;
+            return ocx.wysDeInit();
         }
         public virtual object wysCloseSession()
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("wysCloseSession", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.wysCloseSession();
-            return result;
+            return ocx.wysCloseSession();
         }
         public virtual object wysMouseUp(string dimensions)
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("wysMouseUp", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.wysMouseUp(dimensions);
-            return result;
+            return ocx.wysMouseUp(dimensions);
         }
         public virtual object wysMouseDown(string dimensions)
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("wysMouseDown", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.wysMouseDown(dimensions);
-            return result;
+            return ocx.wysMouseDown(dimensions);
         }
         public virtual object wysSubmitButton(string captchaStr)
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("wysSubmitButton", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.wysSubmitButton(captchaStr);
-            return result;
+            return ocx.wysSubmitButton(captchaStr);
         }
         public virtual object wysCancelButton()
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("wysCancelButton", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.wysCancelButton();
-            return result;
+            return ocx.wysCancelButton();
         }
         public virtual object wysClearButton()
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("wysClearButton", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.wysClearButton();
-            return result;
+            return ocx.wysClearButton();
         }
         public virtual object wysSubmitFrame(int imageId, string framePosition, string frameBuffer)
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("wysSubmitFrame", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.wysSubmitFrame(imageId, framePosition, frameBuffer);
-            return result;
+            return ocx.wysSubmitFrame(imageId, framePosition, frameBuffer);
         }
         /// <summary>
         /// wysCommandID is a uint and expectedLen an int, and both reach the control as given, with
@@ -400,8 +355,7 @@ namespace AxiptActiveXLib
         {
             if (ocx == null)
                 throw new InvalidActiveXStateException("wysSendRecv", ActiveXInvokeKind.MethodInvoke);
-            object result = ocx.wysSendRecv(dataType, inBuffer, expectedLen, wysCommandID);
-            return result;
+            return ocx.wysSendRecv(dataType, inBuffer, expectedLen, wysCommandID);
         }
 
         /// <summary>
