@@ -54,17 +54,17 @@ namespace CALROBEX
 		/// Plot X coordinate. It grows by 0.01 per main-loop pass and is never reset.
 		/// </summary>
 		private double WaveShow_X = 0.0;
-		private int[] PCh = new int[0x10];
-		private int[] PMode = new int[0x10];
-		private int[] PData0 = new int[0x10];
-		private int[] PData1 = new int[0x10];
-		private bool[] PRun = new bool[0x10];
-		private bool[] PValid = new bool[0x10];
+		private int[] PCh = new int[16];
+		private int[] PMode = new int[16];
+		private int[] PData0 = new int[16];
+		private int[] PData1 = new int[16];
+		private bool[] PRun = new bool[16];
+		private bool[] PValid = new bool[16];
 		/// <summary>
 		/// Scaled value per segment slot. It is kept between ticks for bindings that do not update
 		/// it.
 		/// </summary>
-		private double[] SegmentShowValue = new double[0x10];
+		private double[] SegmentShowValue = new double[16];
 		[DllImport("user32.dll", EntryPoint = "SendMessageA")]
 		private static extern int SendMessage(IntPtr hwnd, int wMsg, int wParam, int lParam);
 		[DllImport("user32.dll", EntryPoint = "ReleaseCapture")]
@@ -96,13 +96,13 @@ namespace CALROBEX
 			frmAssoc = new FormAssoc();
 			frmADVar = new FormADVar();
 			frmInit = new FormInit();
-			ADData = new int[0x20];
-			WaveShowData = new double[0x20];
+			ADData = new int[32];
+			WaveShowData = new double[32];
 			DAData = new int[8];
-			WaveChShowFlag = new bool[0x10];
+			WaveChShowFlag = new bool[16];
 			// Sets AD scaling for slots 0-15 to bi 0, k 1.0 and offset 0, so a segment shows the
 			// raw count until a binding file changes it.
-			for (short num = 0; num < 0x10; num = (short) (num + 1))
+			for (int num = 0; num < 16; num++)
 			{
 				ADData[num] = 0;
 				WaveChShowFlag[num] = false;
@@ -158,8 +158,8 @@ namespace CALROBEX
 			PublicFun.SetKeyAssocDataDO(7, 7);
 			PublicFun.SetPWMStatus(0, false);
 			PublicFun.SetPWMStatus(1, false);
-			PublicFun.SetKeyAssocDataPWM(0, 0, 0, 0x3e8, 500);
-			PublicFun.SetKeyAssocDataPWM(1, 1, 0, 0x3e8, 500);
+			PublicFun.SetKeyAssocDataPWM(0, 0, 0, 1000, 500);
+			PublicFun.SetKeyAssocDataPWM(1, 1, 0, 1000, 500);
 			// By default, sliders 0 and 1 drive DA channels 0 and 1 (binding 3).
 			PublicFun.SetSliderAssocStatus(3, 0);
 			PublicFun.SetSliderAssocStatus(3, 1);
@@ -247,16 +247,14 @@ namespace CALROBEX
 		private void 关联ToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			// LED, KEY and Slider codes open the association dialog. Segment codes and the Wave
-			// code 80 (0x50) open the AD-variable dialog. TEXT codes only show a warning. The
-			// decimal labels 20, 50 and 70 equal 0x14, 0x32 and 0x46, so they fall inside the LED,
-			// Segment and TEXT ranges.
+			// code 0x50 open the AD-variable dialog. TEXT codes only show a warning.
 			switch (StripAssocData)
 			{
 				case 0x10:
 				case 0x11:
 				case 0x12:
 				case 0x13:
-				case 20:
+				case 0x14:
 				case 0x15:
 				case 0x16:
 				case 0x17:
@@ -275,13 +273,13 @@ namespace CALROBEX
 
 				case 0x30:
 				case 0x31:
-				case 50:
+				case 0x32:
 				case 0x33:
 				case 0x34:
 				case 0x35:
 				case 0x36:
 				case 0x37:
-				case 80:
+				case 0x50:
 					frmADVar.ShowDialog();
 					break;
 
@@ -291,7 +289,7 @@ namespace CALROBEX
 				case 0x43:
 				case 0x44:
 				case 0x45:
-				case 70:
+				case 0x46:
 				case 0x47:
 				case 0x48:
 				case 0x49:
@@ -316,7 +314,7 @@ namespace CALROBEX
 				case 0x11:
 				case 0x12:
 				case 0x13:
-				case 20:
+				case 0x14:
 				case 0x15:
 				case 0x16:
 				case 0x17:
@@ -336,7 +334,7 @@ namespace CALROBEX
 
 				case 0x30:
 				case 0x31:
-				case 50:
+				case 0x32:
 				case 0x33:
 				case 0x34:
 				case 0x35:
@@ -351,7 +349,7 @@ namespace CALROBEX
 				case 0x43:
 				case 0x44:
 				case 0x45:
-				case 70:
+				case 0x46:
 				case 0x47:
 				case 0x48:
 				case 0x49:
@@ -364,8 +362,8 @@ namespace CALROBEX
 					TEXTShowPropertyEditor(StripAssocData - 0x40);
 					break;
 
-				case 80:
-					WaveShowPropertyEditor(StripAssocData - 80);
+				case 0x50:
+					WaveShowPropertyEditor(StripAssocData - 0x50);
 					break;
 
 				case 0x60:
@@ -413,7 +411,7 @@ namespace CALROBEX
 				case 0x11:
 				case 0x12:
 				case 0x13:
-				case 20:
+				case 0x14:
 				case 0x15:
 				case 0x16:
 				case 0x17:
@@ -433,7 +431,7 @@ namespace CALROBEX
 
 				case 0x30:
 				case 0x31:
-				case 50:
+				case 0x32:
 				case 0x33:
 				case 0x34:
 				case 0x35:
@@ -448,7 +446,7 @@ namespace CALROBEX
 				case 0x43:
 				case 0x44:
 				case 0x45:
-				case 70:
+				case 0x46:
 				case 0x47:
 				case 0x48:
 				case 0x49:
@@ -461,8 +459,8 @@ namespace CALROBEX
 					TEXT_Move(GetWhichTEXT(StripAssocData - 0x40));
 					break;
 
-				case 80:
-					WAVE_Move(GetWhichWave(StripAssocData - 80));
+				case 0x50:
+					WAVE_Move(GetWhichWave(StripAssocData - 0x50));
 					break;
 
 				case 0x60:
@@ -484,7 +482,7 @@ namespace CALROBEX
 				case 0x11:
 				case 0x12:
 				case 0x13:
-				case 20:
+				case 0x14:
 				case 0x15:
 				case 0x16:
 				case 0x17:
@@ -504,7 +502,7 @@ namespace CALROBEX
 
 				case 0x30:
 				case 0x31:
-				case 50:
+				case 0x32:
 				case 0x33:
 				case 0x34:
 				case 0x35:
@@ -519,7 +517,7 @@ namespace CALROBEX
 				case 0x43:
 				case 0x44:
 				case 0x45:
-				case 70:
+				case 0x46:
 				case 0x47:
 				case 0x48:
 				case 0x49:
@@ -532,8 +530,8 @@ namespace CALROBEX
 					TEXT_Hide(GetWhichTEXT(StripAssocData - 0x40));
 					break;
 
-				case 80:
-					WAVE_Hide(GetWhichWave(StripAssocData - 80));
+				case 0x50:
+					WAVE_Hide(GetWhichWave(StripAssocData - 0x50));
 					break;
 
 				case 0x60:
@@ -695,7 +693,7 @@ namespace CALROBEX
 
 		private void LED4_OnMouseDown(object sender, AxisDigitalLibrary.IiLedRoundXEvents_OnMouseDownEvent e)
 		{
-			LED_OnRightMouseDown(e, LED4, 20);
+			LED_OnRightMouseDown(e, LED4, 0x14);
 		}
 
 		private void LED5_OnMouseDown(object sender, AxisDigitalLibrary.IiLedRoundXEvents_OnMouseDownEvent e)
@@ -1246,7 +1244,7 @@ namespace CALROBEX
 
 		private void Segment2_OnMouseDown(object sender, AxisAnalogLibrary.IiSevenSegmentAnalogXEvents_OnMouseDownEvent e)
 		{
-			Segment_OnRightMouseDown(e, Segment2, 50);
+			Segment_OnRightMouseDown(e, Segment2, 0x32);
 		}
 
 		private void Segment3_OnMouseDown(object sender, AxisAnalogLibrary.IiSevenSegmentAnalogXEvents_OnMouseDownEvent e)
@@ -1373,7 +1371,7 @@ namespace CALROBEX
                 _wstream.Write(GetWhichSegment(i).Location.Y.ToString());
                 _wstream.WriteLine();
 			}
-			for (i = 0; i < 0x10; i++)
+			for (i = 0; i < 16; i++)
 			{
 				ControlStr = "TEXT" + i.ToString();
                 _wstream.Write(ControlStr);
@@ -1460,11 +1458,11 @@ namespace CALROBEX
 				return;
 			_rstream = new System.IO.StreamReader(StrSaveName, System.Text.Encoding.GetEncoding("GB2312"));
 			i = 0;
-			int[] LedShow = new int[0x10];
-			int[] LedWidth = new int[0x10];
-			int[] LedHeight = new int[0x10];
-			int[] LedX = new int[0x10];
-			int[] LedY = new int[0x10];
+			int[] LedShow = new int[16];
+			int[] LedWidth = new int[16];
+			int[] LedHeight = new int[16];
+			int[] LedX = new int[16];
+			int[] LedY = new int[16];
 			for (i = 0; i < 8; i++)
 			{
 				GetControlNumFromTxt(i, "LED", LedShow, LedWidth, LedHeight, LedX, LedY);
@@ -1473,11 +1471,11 @@ namespace CALROBEX
 				GetWhichLed(i).Height = LedHeight[i];
 				GetWhichLed(i).Location = new Point(LedX[i], LedY[i]);
 			}
-			int[] KeyShow = new int[0x10];
-			int[] KeyWidth = new int[0x10];
-			int[] KeyHeight = new int[0x10];
-			int[] KeyX = new int[0x10];
-			int[] KeyY = new int[0x10];
+			int[] KeyShow = new int[16];
+			int[] KeyWidth = new int[16];
+			int[] KeyHeight = new int[16];
+			int[] KeyX = new int[16];
+			int[] KeyY = new int[16];
 			for (i = 0; i < 8; i++)
 			{
 				GetControlNumFromTxt(i, "KEY", KeyShow, KeyWidth, KeyHeight, KeyX, KeyY);
@@ -1486,11 +1484,11 @@ namespace CALROBEX
 				GetWhichKEY(i).Height = KeyHeight[i];
 				GetWhichKEY(i).Location = new Point(KeyX[i], KeyY[i]);
 			}
-			int[] SegmentShow = new int[0x10];
-			int[] SegmentWidth = new int[0x10];
-			int[] SegmentHeight = new int[0x10];
-			int[] SegmentX = new int[0x10];
-			int[] SegmentY = new int[0x10];
+			int[] SegmentShow = new int[16];
+			int[] SegmentWidth = new int[16];
+			int[] SegmentHeight = new int[16];
+			int[] SegmentX = new int[16];
+			int[] SegmentY = new int[16];
 			for (i = 0; i < 5; i++)
 			{
 				GetControlNumFromTxt(i, "Segment", SegmentShow, SegmentWidth, SegmentHeight, SegmentX, SegmentY);
@@ -1499,12 +1497,12 @@ namespace CALROBEX
 				GetWhichSegment(i).Height = SegmentHeight[i];
 				GetWhichSegment(i).Location = new Point(SegmentX[i], SegmentY[i]);
 			}
-			int[] TEXTShow = new int[0x10];
-			int[] TEXTWidth = new int[0x10];
-			int[] TEXTHeight = new int[0x10];
-			int[] TEXTX = new int[0x10];
-			int[] TEXTY = new int[0x10];
-			for (i = 0; i < 0x10; i++)
+			int[] TEXTShow = new int[16];
+			int[] TEXTWidth = new int[16];
+			int[] TEXTHeight = new int[16];
+			int[] TEXTX = new int[16];
+			int[] TEXTY = new int[16];
+			for (i = 0; i < 16; i++)
 			{
 				GetControlNumFromTxt(i, "TEXT", TEXTShow, TEXTWidth, TEXTHeight, TEXTX, TEXTY);
 				GetWhichTEXT(i).Visible = (TEXTShow[i] == 0) ? false : true;
@@ -1512,11 +1510,11 @@ namespace CALROBEX
 				GetWhichTEXT(i).Height = TEXTHeight[i];
 				GetWhichTEXT(i).Location = new Point(TEXTX[i], TEXTY[i]);
 			}
-			int[] WaveShow = new int[0x10];
-			int[] WaveWidth = new int[0x10];
-			int[] WaveHeight = new int[0x10];
-			int[] WaveX = new int[0x10];
-			int[] WaveY = new int[0x10];
+			int[] WaveShow = new int[16];
+			int[] WaveWidth = new int[16];
+			int[] WaveHeight = new int[16];
+			int[] WaveX = new int[16];
+			int[] WaveY = new int[16];
 			for (i = 0; i < 1; i++)
 			{
 				GetControlNumFromTxt(i, "Wave", WaveShow, WaveWidth, WaveHeight, WaveX, WaveY);
@@ -1545,11 +1543,11 @@ namespace CALROBEX
 					WaveChShowFlag[i] = false;
 				}
 			}
-			int[] SliderShow = new int[0x10];
-			int[] SliderWidth = new int[0x10];
-			int[] SliderHeight = new int[0x10];
-			int[] SliderX = new int[0x10];
-			int[] SliderY = new int[0x10];
+			int[] SliderShow = new int[16];
+			int[] SliderWidth = new int[16];
+			int[] SliderHeight = new int[16];
+			int[] SliderX = new int[16];
+			int[] SliderY = new int[16];
 			for (i = 0; i < 2; i++)
 			{
 				GetControlNumFromTxt(i, "Slider", SliderShow, SliderWidth, SliderHeight, SliderX, SliderY);
@@ -1702,7 +1700,7 @@ namespace CALROBEX
 						break;
 				}
 			}
-			for (i = 0; i < 0x10; i++)
+			for (i = 0; i < 16; i++)
 			{
 				ControlStr = "TEXT" + i.ToString();
                 _wstream.Write(ControlStr);
@@ -2077,7 +2075,7 @@ namespace CALROBEX
 						break;
 				}
 			}
-			for (int m = 0; m < 0x10; m++)
+			for (int m = 0; m < 16; m++)
 			{
 				string content = _rstream.ReadLine();
 				string ControlName = "TEXT" + m.ToString();
@@ -2700,7 +2698,7 @@ namespace CALROBEX
 			{
 				KeySavePropertiesToFile(GetWhichKEY(i), i);
 			}
-			for (i = 0; i < 0x10; i++)
+			for (i = 0; i < 16; i++)
 			{
 				TEXTSavePropertiesToFile(GetWhichTEXT(i), i);
 			}
@@ -2725,7 +2723,7 @@ namespace CALROBEX
 			{
 				KeyGetPropertiesFromFile(GetWhichKEY(i), i);
 			}
-			for (i = 0; i < 0x10; i++)
+			for (i = 0; i < 16; i++)
 			{
 				TEXTGetPropertiesFromFile(GetWhichTEXT(i), i);
 			}
@@ -2792,7 +2790,7 @@ namespace CALROBEX
 
 		private void TEXT6_OnMouseDown(object sender, AxisAnalogLibrary.IiLabelXEvents_OnMouseDownEvent e)
 		{
-			TEXT_OnRightMouseDown(e, TEXT6, 70);
+			TEXT_OnRightMouseDown(e, TEXT6, 0x46);
 		}
 
 		private void TEXT7_OnMouseDown(object sender, AxisAnalogLibrary.IiLabelXEvents_OnMouseDownEvent e)
@@ -2994,7 +2992,7 @@ namespace CALROBEX
 
 		private void Segment2_OnMouseDown_1(object sender, AxisAnalogLibrary.IiSevenSegmentAnalogXEvents_OnMouseDownEvent e)
 		{
-			Segment_OnRightMouseDown(e, Segment2, 50);
+			Segment_OnRightMouseDown(e, Segment2, 0x32);
 		}
 
 		private void Segment3_OnMouseDown_1(object sender, AxisAnalogLibrary.IiSevenSegmentAnalogXEvents_OnMouseDownEvent e)
