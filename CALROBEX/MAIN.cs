@@ -822,20 +822,20 @@ namespace CALROBEX
 						{
 							if (PublicFun.GetKeyDOStatusINV(i))
 							{
-								DOData &= ~(((int) 1) << PublicFun.GetKeyAssocDataDO(i));
+								DOData &= ~(1 << PublicFun.GetKeyAssocDataDO(i));
 							}
 							else
 							{
-								DOData |= ((int) 1) << PublicFun.GetKeyAssocDataDO(i);
+								DOData |= 1 << PublicFun.GetKeyAssocDataDO(i);
 							}
 						}
 						else if (PublicFun.GetKeyDOStatusINV(i))
 						{
-							DOData |= ((int) 1) << PublicFun.GetKeyAssocDataDO(i);
+							DOData |= 1 << PublicFun.GetKeyAssocDataDO(i);
 						}
 						else
 						{
-							DOData &= ~(((int) 1) << PublicFun.GetKeyAssocDataDO(i));
+							DOData &= ~(1 << PublicFun.GetKeyAssocDataDO(i));
 						}
 						break;
 
@@ -2941,7 +2941,7 @@ namespace CALROBEX
 				{
 					bool Negative = sSub.StartsWith("-");
 					sSub = sStr.Substring(DotPosition + 1, sStr.Length - DotPosition - 1);
-					double Fraction = int.Parse(sSub) * (1.0 / Math.Pow(10.0, (double) ((sStr.Length - DotPosition) - 1)));
+					double Fraction = int.Parse(sSub) * (1.0 / Math.Pow(10.0, sStr.Length - DotPosition - 1));
 					Value += Negative ? -Fraction : Fraction;
 				}
 			}
