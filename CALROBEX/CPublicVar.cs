@@ -15,7 +15,7 @@ namespace CALROBEX
         {
             SGNL_WIDTH_MOD = 0,
             SNGL_PULSE_MOD = 1,
-            PLUSE_TRAIN_MOD = 2
+            PULSE_TRAIN_MOD = 2
         }
 
         /// <summary>
@@ -764,15 +764,15 @@ namespace CALROBEX
         /// An int flag with no initializer, so it starts at 0. Callers compare it as a number, not
         /// as a bool.
         /// </summary>
-        static int ADCHWrtieTxtEnableFlag;//写txt文件的标志
-        public void SetADCHWrtieTxtEnableFlag(int data)
+        static int ADCHWriteTxtEnableFlag;//写txt文件的标志
+        public void SetADCHWriteTxtEnableFlag(int data)
         {
-            ADCHWrtieTxtEnableFlag = data;
+            ADCHWriteTxtEnableFlag = data;
         }
 
-        public int GetADCHWrtieTxtEnableFlag()
+        public int GetADCHWriteTxtEnableFlag()
         {
-            return ADCHWrtieTxtEnableFlag;
+            return ADCHWriteTxtEnableFlag;
         }
     #endregion
 
@@ -816,7 +816,7 @@ namespace CALROBEX
     /// <summary>
     /// Codes held by CPublicVar.WhoOnRightButton that FormADVar tells apart.
     /// </summary>
-    enum WhoOnRigtButton_enum
+    enum WhoOnRightButton_enum
     {
         WHOONRIGHTBUTTON_NIL = -1,
         WHOONRIGHTBUTTON_ANALOG = 1,

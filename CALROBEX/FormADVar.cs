@@ -28,11 +28,11 @@ namespace CALROBEX
             int which = PublicFun.GetWhoOnRightButton();
             switch(which)
             {
-                case ((int)WhoOnRigtButton_enum.WHOONRIGHTBUTTON_NIL):
+                case ((int)WhoOnRightButton_enum.WHOONRIGHTBUTTON_NIL):
                     break;
-                case ((int)WhoOnRigtButton_enum.WHOONRIGHTBUTTON_ANALOG):
+                case ((int)WhoOnRightButton_enum.WHOONRIGHTBUTTON_ANALOG):
                     break;
-                case ((int)WhoOnRigtButton_enum.WHOONRIGHTBUTTON_ANALOG_SEGMENT):
+                case ((int)WhoOnRightButton_enum.WHOONRIGHTBUTTON_ANALOG_SEGMENT):
                     // The channel box is hidden for segment targets and shown for wave segments.
                     // Other targets leave it as the designer set it, visible.
                     label_WaveCH.Hide();
@@ -68,9 +68,9 @@ namespace CALROBEX
                     }
 
                     break;
-                case ((int)WhoOnRigtButton_enum.WHOONRIGHTBUTTON_WAVE):
+                case ((int)WhoOnRightButton_enum.WHOONRIGHTBUTTON_WAVE):
                     break;
-                case ((int)WhoOnRigtButton_enum.WHOONRIGHTBUTTON_WAVE_SEGMENT):
+                case ((int)WhoOnRightButton_enum.WHOONRIGHTBUTTON_WAVE_SEGMENT):
                     label_WaveCH.Show();
                     textBox_WaveCH.Show();
                     // The first load reads the designer's "0", a later one the channel last typed.
@@ -102,7 +102,7 @@ namespace CALROBEX
                             break;
                     }
                     break;
-                case ((int)WhoOnRigtButton_enum.WHOONRIGHTBUTTON_DIGITAL):
+                case ((int)WhoOnRightButton_enum.WHOONRIGHTBUTTON_DIGITAL):
                     break;
             }
 
@@ -124,11 +124,11 @@ namespace CALROBEX
                 int which = PublicFun.GetWhoOnRightButton();
                 switch (which)
                 {
-                    case ((int)WhoOnRigtButton_enum.WHOONRIGHTBUTTON_NIL):
+                    case ((int)WhoOnRightButton_enum.WHOONRIGHTBUTTON_NIL):
                         break;
-                    case ((int)WhoOnRigtButton_enum.WHOONRIGHTBUTTON_ANALOG):
+                    case ((int)WhoOnRightButton_enum.WHOONRIGHTBUTTON_ANALOG):
                         break;
-                    case ((int)WhoOnRigtButton_enum.WHOONRIGHTBUTTON_ANALOG_SEGMENT):
+                    case ((int)WhoOnRightButton_enum.WHOONRIGHTBUTTON_ANALOG_SEGMENT):
                         // Per the group's label, display = (addata - bi) * k + offset. E.g. raw
                         // 2100, bi 2048, k 0.50, offset 10 gives 52 * 0.5 + 10 = 36. k is always
                         // written, so an empty k box stores 0.
@@ -155,9 +155,9 @@ namespace CALROBEX
                                 break;
                         }
                         break;
-                    case ((int)WhoOnRigtButton_enum.WHOONRIGHTBUTTON_WAVE):
+                    case ((int)WhoOnRightButton_enum.WHOONRIGHTBUTTON_WAVE):
                         break;
-                    case ((int)WhoOnRigtButton_enum.WHOONRIGHTBUTTON_WAVE_SEGMENT):
+                    case ((int)WhoOnRightButton_enum.WHOONRIGHTBUTTON_WAVE_SEGMENT):
                         // The index is read from the current WaveCH text, so values go to the
                         // channel now typed in the box. An empty box names no channel and saves
                         // nothing.
@@ -182,7 +182,7 @@ namespace CALROBEX
                                 break;
                         }
                         break;
-                    case ((int)WhoOnRigtButton_enum.WHOONRIGHTBUTTON_DIGITAL):
+                    case ((int)WhoOnRightButton_enum.WHOONRIGHTBUTTON_DIGITAL):
                         break;
                 }
             }
@@ -192,11 +192,11 @@ namespace CALROBEX
                 int which = PublicFun.GetWhoOnRightButton();
                 switch (which)
                 {
-                    case ((int)WhoOnRigtButton_enum.WHOONRIGHTBUTTON_NIL):
+                    case ((int)WhoOnRightButton_enum.WHOONRIGHTBUTTON_NIL):
                         break;
-                    case ((int)WhoOnRigtButton_enum.WHOONRIGHTBUTTON_ANALOG):
+                    case ((int)WhoOnRightButton_enum.WHOONRIGHTBUTTON_ANALOG):
                         break;
-                    case ((int)WhoOnRigtButton_enum.WHOONRIGHTBUTTON_ANALOG_SEGMENT):
+                    case ((int)WhoOnRightButton_enum.WHOONRIGHTBUTTON_ANALOG_SEGMENT):
                         PublicFun.SetSegmentAssocDAVarK(GetK(textBox_DAk), PublicFun.GetWhichSegmentOnRightButton());
                         if (textBox_DAbi.Text != null & textBox_DAbi.Text != "")PublicFun.SetSegmentAssocDAVarBi(int.Parse(textBox_DAbi.Text), PublicFun.GetWhichSegmentOnRightButton());
                         if (textBox_DAoffset.Text != null & textBox_DAoffset.Text != "")PublicFun.SetSegmentAssocDAVarOffset(int.Parse(textBox_DAoffset.Text), PublicFun.GetWhichSegmentOnRightButton());
@@ -218,9 +218,9 @@ namespace CALROBEX
                                 break;
                         }
                         break;
-                    case ((int)WhoOnRigtButton_enum.WHOONRIGHTBUTTON_WAVE):
+                    case ((int)WhoOnRightButton_enum.WHOONRIGHTBUTTON_WAVE):
                         break;
-                    case ((int)WhoOnRigtButton_enum.WHOONRIGHTBUTTON_WAVE_SEGMENT):
+                    case ((int)WhoOnRightButton_enum.WHOONRIGHTBUTTON_WAVE_SEGMENT):
                         if (textBox_WaveCH.Text == "") break;
                         PublicFun.SetWaveAssocDAVarK(GetK(textBox_DAk), int.Parse(textBox_WaveCH.Text));
                         if (textBox_DAbi.Text != null & textBox_DAbi.Text != "") PublicFun.SetWaveAssocDAVarBi(int.Parse(textBox_DAbi.Text), int.Parse(textBox_WaveCH.Text));
@@ -242,7 +242,7 @@ namespace CALROBEX
                                 break;
                         }
                         break;
-                    case ((int)WhoOnRigtButton_enum.WHOONRIGHTBUTTON_DIGITAL):
+                    case ((int)WhoOnRightButton_enum.WHOONRIGHTBUTTON_DIGITAL):
                         break;
                 }
             }

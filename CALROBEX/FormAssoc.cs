@@ -946,7 +946,7 @@ namespace CALROBEX
                                 case (int)CPublicVar.TLkPulseMode.SNGL_PULSE_MOD:
                                     radioButton_SP.Checked = true;
                                     break;
-                                case (int)CPublicVar.TLkPulseMode.PLUSE_TRAIN_MOD:
+                                case (int)CPublicVar.TLkPulseMode.PULSE_TRAIN_MOD:
                                     radioButton_PLP.Checked = true;
                                     break;
                                 // An unrecognised stored mode is shown as PWM. Its CheckedChanged
@@ -1063,7 +1063,7 @@ namespace CALROBEX
 
         private void radioButton_PLP_CheckedChanged(object sender, EventArgs e)
         {
-            pMode = (int)CPublicVar.TLkPulseMode.PLUSE_TRAIN_MOD;
+            pMode = (int)CPublicVar.TLkPulseMode.PULSE_TRAIN_MOD;
             AssocPWMtoKEY();
         }
 

@@ -225,7 +225,7 @@ namespace CALROBEX
 			// A missing file keeps the defaults above. A partial file keeps the defaults for every
 			// control from the first mismatch on.
 			ReadAssocDataFromTxt("AssocSta.shx");
-			ADDataWriteToTxtFlag = PublicFun.GetADCHWrtieTxtEnableFlag();
+			ADDataWriteToTxtFlag = PublicFun.GetADCHWriteTxtEnableFlag();
 			WriteToTxtEnable = PublicFun.GetTxtWriteEndFlag();
 			IoWriteToTxtEnable = PublicFun.GetIODataWriteFlag();
 		}
@@ -968,10 +968,10 @@ namespace CALROBEX
 			}
 			// Logging flags are re-read every tick, so changes made through PublicFun apply from
 			// the next tick on.
-			ADDataWriteToTxtFlag = PublicFun.GetADCHWrtieTxtEnableFlag();
+			ADDataWriteToTxtFlag = PublicFun.GetADCHWriteTxtEnableFlag();
 			WriteToTxtEnable = PublicFun.GetTxtWriteEndFlag();
 			IoWriteToTxtEnable = PublicFun.GetIODataWriteFlag();
-			WrtieDataToTxt("baocun.txt");
+			WriteDataToTxt("baocun.txt");
 		}
 
 		/// <summary>
@@ -979,7 +979,7 @@ namespace CALROBEX
 		/// call, even when logging is off. It is therefore created if missing, and no handle stays
 		/// open between ticks.
 		/// </summary>
-		private void WrtieDataToTxt(string StrSaveName)
+		private void WriteDataToTxt(string StrSaveName)
 		{
 			System.IO.FileStream constr = new System.IO.FileStream(StrSaveName, System.IO.FileMode.Append, System.IO.FileAccess.Write);
 			_wstream = new System.IO.StreamWriter(constr, System.Text.Encoding.GetEncoding("GB2312")); 
@@ -2568,9 +2568,9 @@ namespace CALROBEX
 		/// Only index 1 returns Slider1. Every other index, including 2-7 from the main loop,
 		/// returns Slider0.
 		/// </summary>
-		public AxisAnalogLibrary.AxiSliderX GetWhichSlider(int SilderNum)
+		public AxisAnalogLibrary.AxiSliderX GetWhichSlider(int SliderNum)
 		{
-			switch (SilderNum)
+			switch (SliderNum)
 			{
 				case 0:
 					return Slider0;

@@ -240,7 +240,7 @@ namespace CALROBEX
         {
             if (!Visible)
                 return;
-            int mask = PublicFun.GetADCHWrtieTxtEnableFlag();
+            int mask = PublicFun.GetADCHWriteTxtEnableFlag();
             for (int i = 0; i < 8; i++)
             {
                 GetWhichCheckBoxAD(i).Checked = ((mask >> i) & 1) == 1;
@@ -257,7 +257,7 @@ namespace CALROBEX
                 if (GetWhichCheckBoxAD(i).Checked)
                     mask |= 1 << i;
             }
-            PublicFun.SetADCHWrtieTxtEnableFlag(mask);
+            PublicFun.SetADCHWriteTxtEnableFlag(mask);
             PublicFun.SetIODataWriteFlag(checkBox_IO.Checked);
             PublicFun.SetTxtWriteEndFlag(true);
             ShowStatus();
