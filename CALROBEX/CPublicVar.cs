@@ -827,14 +827,15 @@ namespace CALROBEX
     }
 
     /// <summary>
-    /// Segment and wave binding codes: 2 shows an AD channel, 3 a DA channel.
+    /// Binding codes, as AssocSta.shx stores them: what a widget follows or drives. Segments and
+    /// waves show an AD (2) or DA (3) channel.
     /// </summary>
     enum AssocStatus_enum
     {
-        ASSOCSTATUS_NIL = 0,
-        ASSOCSTATUS_NETIO_IN = 1,
-        ASSOCSTATUS_FILEIO_IN = 2,
-        ASSOCSTATUS_NETIO_OUT = 3,
-        ASSOCSTATUS_FILEIO_OUT = 4
+        ASSOCSTATUS_DI = 0,
+        ASSOCSTATUS_DO = 1,
+        ASSOCSTATUS_AD = 2,
+        ASSOCSTATUS_DA = 3,
+        ASSOCSTATUS_PWM = 4
     }
 }

@@ -40,14 +40,14 @@ namespace CALROBEX
                     int status = PublicFun.GetSegmentAssocStatus(PublicFun.GetWhichSegmentOnRightButton());
                     switch(status)
                     {
-                        case ((int)AssocStatus_enum.ASSOCSTATUS_NIL):
+                        case ((int)AssocStatus_enum.ASSOCSTATUS_DI):
                             break;
-                        case ((int)AssocStatus_enum.ASSOCSTATUS_NETIO_IN):
+                        case ((int)AssocStatus_enum.ASSOCSTATUS_DO):
                             break;
-                        case ((int)AssocStatus_enum.ASSOCSTATUS_FILEIO_IN):
-                            // Load and save pair AD with ASSOCSTATUS_FILEIO_IN and DA with
-                            // ASSOCSTATUS_NETIO_OUT. Change the pairing on both sides together, or
-                            // saved values no longer show on reopen.
+                        case ((int)AssocStatus_enum.ASSOCSTATUS_AD):
+                            // Load and save pair AD with ASSOCSTATUS_AD and DA with ASSOCSTATUS_DA.
+                            // Change the pairing on both sides together, or saved values no longer
+                            // show on reopen.
                             radioButton_AD.Checked = true;
                             textBox_adch.Text = PublicFun.GetSegmentAssocADCh(PublicFun.GetWhichSegmentOnRightButton()).ToString();
                             textBox_bi.Text = PublicFun.GetSegmentAssocADVarBi(PublicFun.GetWhichSegmentOnRightButton()).ToString();
@@ -56,14 +56,14 @@ namespace CALROBEX
                             textBox_k.Text = PublicFun.GetSegmentAssocADVarK(PublicFun.GetWhichSegmentOnRightButton()).ToString("0.00");
                             textBox_offset.Text = PublicFun.GetSegmentAssocADVarOffset(PublicFun.GetWhichSegmentOnRightButton()).ToString();
                             break;
-                        case ((int)AssocStatus_enum.ASSOCSTATUS_NETIO_OUT):
+                        case ((int)AssocStatus_enum.ASSOCSTATUS_DA):
                             radioButton_DA.Checked = true;
                             textBox_DACH.Text = PublicFun.GetSegmentAssocDACh(PublicFun.GetWhichSegmentOnRightButton()).ToString();
                             textBox_DAbi.Text = PublicFun.GetSegmentAssocDAVarBi(PublicFun.GetWhichSegmentOnRightButton()).ToString();
                             textBox_DAk.Text = PublicFun.GetSegmentAssocDAVarK(PublicFun.GetWhichSegmentOnRightButton()).ToString("0.00");
                             textBox_DAoffset.Text = PublicFun.GetSegmentAssocDAVarOffset(PublicFun.GetWhichSegmentOnRightButton()).ToString();
                             break;
-                        case ((int)AssocStatus_enum.ASSOCSTATUS_FILEIO_OUT):
+                        case ((int)AssocStatus_enum.ASSOCSTATUS_PWM):
                             break;
                     }
 
@@ -80,25 +80,25 @@ namespace CALROBEX
                     status = PublicFun.GetWaveAssocStatus(int.Parse(textBox_WaveCH.Text));
                     switch (status)
                     {
-                        case ((int)AssocStatus_enum.ASSOCSTATUS_NIL):
+                        case ((int)AssocStatus_enum.ASSOCSTATUS_DI):
                             break;
-                        case ((int)AssocStatus_enum.ASSOCSTATUS_NETIO_IN):
+                        case ((int)AssocStatus_enum.ASSOCSTATUS_DO):
                             break;
-                        case ((int)AssocStatus_enum.ASSOCSTATUS_FILEIO_IN):
+                        case ((int)AssocStatus_enum.ASSOCSTATUS_AD):
                             radioButton_AD.Checked = true;
                             textBox_adch.Text = PublicFun.GetWaveAssocADCh(int.Parse(textBox_WaveCH.Text)).ToString();
                             textBox_bi.Text = PublicFun.GetWaveAssocADVarBi(int.Parse(textBox_WaveCH.Text)).ToString();
                             textBox_k.Text = PublicFun.GetWaveAssocADVarK(int.Parse(textBox_WaveCH.Text)).ToString("0.00");
                             textBox_offset.Text = PublicFun.GetWaveAssocADVarOffset(int.Parse(textBox_WaveCH.Text)).ToString();
                             break;
-                        case ((int)AssocStatus_enum.ASSOCSTATUS_NETIO_OUT):
+                        case ((int)AssocStatus_enum.ASSOCSTATUS_DA):
                             radioButton_DA.Checked = true;
                             textBox_DACH.Text = PublicFun.GetWaveAssocDACh(int.Parse(textBox_WaveCH.Text)).ToString();
                             textBox_DAbi.Text = PublicFun.GetWaveAssocDAVarBi(int.Parse(textBox_WaveCH.Text)).ToString();
                             textBox_DAk.Text = PublicFun.GetWaveAssocDAVarK(int.Parse(textBox_WaveCH.Text)).ToString("0.00");
                             textBox_DAoffset.Text = PublicFun.GetWaveAssocDAVarOffset(int.Parse(textBox_WaveCH.Text)).ToString();
                             break;
-                        case ((int)AssocStatus_enum.ASSOCSTATUS_FILEIO_OUT):
+                        case ((int)AssocStatus_enum.ASSOCSTATUS_PWM):
                             break;
                     }
                     break;
@@ -138,20 +138,20 @@ namespace CALROBEX
                         if (textBox_bi.Text != null & textBox_bi.Text != "" ) PublicFun.SetSegmentAssocADVarBi(int.Parse(textBox_bi.Text), PublicFun.GetWhichSegmentOnRightButton());
                         if (textBox_offset.Text != null & textBox_offset.Text != "") PublicFun.SetSegmentAssocADVarOffset(int.Parse(textBox_offset.Text), PublicFun.GetWhichSegmentOnRightButton());
                         // Marks this target as an AD link, replacing a DA status set earlier.
-                        PublicFun.SetSegmentAssocStatus((int)AssocStatus_enum.ASSOCSTATUS_FILEIO_IN, PublicFun.GetWhichSegmentOnRightButton());
+                        PublicFun.SetSegmentAssocStatus((int)AssocStatus_enum.ASSOCSTATUS_AD, PublicFun.GetWhichSegmentOnRightButton());
                         if (textBox_adch.Text != "") PublicFun.SetSegmentAssocADCh(int.Parse(textBox_adch.Text), PublicFun.GetWhichSegmentOnRightButton());
                         int status = PublicFun.GetSegmentAssocStatus(PublicFun.GetWhichSegmentOnRightButton());
                         switch (status)
                         {
-                            case ((int)AssocStatus_enum.ASSOCSTATUS_NIL):
+                            case ((int)AssocStatus_enum.ASSOCSTATUS_DI):
                                 break;
-                            case ((int)AssocStatus_enum.ASSOCSTATUS_NETIO_IN):
+                            case ((int)AssocStatus_enum.ASSOCSTATUS_DO):
                                 break;
-                            case ((int)AssocStatus_enum.ASSOCSTATUS_FILEIO_IN):
+                            case ((int)AssocStatus_enum.ASSOCSTATUS_AD):
                                 break;
-                            case ((int)AssocStatus_enum.ASSOCSTATUS_NETIO_OUT):
+                            case ((int)AssocStatus_enum.ASSOCSTATUS_DA):
                                 break;
-                            case ((int)AssocStatus_enum.ASSOCSTATUS_FILEIO_OUT):
+                            case ((int)AssocStatus_enum.ASSOCSTATUS_PWM):
                                 break;
                         }
                         break;
@@ -165,20 +165,20 @@ namespace CALROBEX
                         PublicFun.SetWaveAssocADVarK(GetK(textBox_k), int.Parse(textBox_WaveCH.Text));
                         if (textBox_bi.Text != null & textBox_bi.Text != "") PublicFun.SetWaveAssocADVarBi(int.Parse(textBox_bi.Text), int.Parse(textBox_WaveCH.Text));
                         if (textBox_offset.Text != null & textBox_offset.Text != "") PublicFun.SetWaveAssocADVarOffset(int.Parse(textBox_offset.Text), int.Parse(textBox_WaveCH.Text));
-                        PublicFun.SetWaveAssocStatus((int)AssocStatus_enum.ASSOCSTATUS_FILEIO_IN, int.Parse(textBox_WaveCH.Text));
+                        PublicFun.SetWaveAssocStatus((int)AssocStatus_enum.ASSOCSTATUS_AD, int.Parse(textBox_WaveCH.Text));
                         if (textBox_adch.Text != "") PublicFun.SetWaveAssocADCh(int.Parse(textBox_adch.Text), int.Parse(textBox_WaveCH.Text));
                         status = PublicFun.GetWaveAssocStatus(int.Parse(textBox_WaveCH.Text));
                         switch (status)
                         {
-                            case ((int)AssocStatus_enum.ASSOCSTATUS_NIL):
+                            case ((int)AssocStatus_enum.ASSOCSTATUS_DI):
                                 break;
-                            case ((int)AssocStatus_enum.ASSOCSTATUS_NETIO_IN):
+                            case ((int)AssocStatus_enum.ASSOCSTATUS_DO):
                                 break;
-                            case ((int)AssocStatus_enum.ASSOCSTATUS_FILEIO_IN):
+                            case ((int)AssocStatus_enum.ASSOCSTATUS_AD):
                                 break;
-                            case ((int)AssocStatus_enum.ASSOCSTATUS_NETIO_OUT):
+                            case ((int)AssocStatus_enum.ASSOCSTATUS_DA):
                                 break;
-                            case ((int)AssocStatus_enum.ASSOCSTATUS_FILEIO_OUT):
+                            case ((int)AssocStatus_enum.ASSOCSTATUS_PWM):
                                 break;
                         }
                         break;
@@ -201,20 +201,20 @@ namespace CALROBEX
                         if (textBox_DAbi.Text != null & textBox_DAbi.Text != "")PublicFun.SetSegmentAssocDAVarBi(int.Parse(textBox_DAbi.Text), PublicFun.GetWhichSegmentOnRightButton());
                         if (textBox_DAoffset.Text != null & textBox_DAoffset.Text != "")PublicFun.SetSegmentAssocDAVarOffset(int.Parse(textBox_DAoffset.Text), PublicFun.GetWhichSegmentOnRightButton());
                         // Marks this target as a DA link, replacing an AD status set earlier.
-                        PublicFun.SetSegmentAssocStatus((int)AssocStatus_enum.ASSOCSTATUS_NETIO_OUT, PublicFun.GetWhichSegmentOnRightButton());
+                        PublicFun.SetSegmentAssocStatus((int)AssocStatus_enum.ASSOCSTATUS_DA, PublicFun.GetWhichSegmentOnRightButton());
                         if (textBox_DACH.Text != "") PublicFun.SetSegmentAssocDACh(int.Parse(textBox_DACH.Text), PublicFun.GetWhichSegmentOnRightButton());
                         int status = PublicFun.GetSegmentAssocStatus(PublicFun.GetWhichSegmentOnRightButton());
                         switch (status)
                         {
-                            case ((int)AssocStatus_enum.ASSOCSTATUS_NIL):
+                            case ((int)AssocStatus_enum.ASSOCSTATUS_DI):
                                 break;
-                            case ((int)AssocStatus_enum.ASSOCSTATUS_NETIO_IN):
+                            case ((int)AssocStatus_enum.ASSOCSTATUS_DO):
                                 break;
-                            case ((int)AssocStatus_enum.ASSOCSTATUS_FILEIO_IN):
+                            case ((int)AssocStatus_enum.ASSOCSTATUS_AD):
                                 break;
-                            case ((int)AssocStatus_enum.ASSOCSTATUS_NETIO_OUT):
+                            case ((int)AssocStatus_enum.ASSOCSTATUS_DA):
                                 break;
-                            case ((int)AssocStatus_enum.ASSOCSTATUS_FILEIO_OUT):
+                            case ((int)AssocStatus_enum.ASSOCSTATUS_PWM):
                                 break;
                         }
                         break;
@@ -225,20 +225,20 @@ namespace CALROBEX
                         PublicFun.SetWaveAssocDAVarK(GetK(textBox_DAk), int.Parse(textBox_WaveCH.Text));
                         if (textBox_DAbi.Text != null & textBox_DAbi.Text != "") PublicFun.SetWaveAssocDAVarBi(int.Parse(textBox_DAbi.Text), int.Parse(textBox_WaveCH.Text));
                         if (textBox_DAoffset.Text != null & textBox_DAoffset.Text != "") PublicFun.SetWaveAssocDAVarOffset(int.Parse(textBox_DAoffset.Text), int.Parse(textBox_WaveCH.Text));
-                        PublicFun.SetWaveAssocStatus((int)AssocStatus_enum.ASSOCSTATUS_NETIO_OUT, int.Parse(textBox_WaveCH.Text));
+                        PublicFun.SetWaveAssocStatus((int)AssocStatus_enum.ASSOCSTATUS_DA, int.Parse(textBox_WaveCH.Text));
                         if (textBox_DACH.Text != "") PublicFun.SetWaveAssocDACh(int.Parse(textBox_DACH.Text), int.Parse(textBox_WaveCH.Text));
                         status = PublicFun.GetWaveAssocStatus(int.Parse(textBox_WaveCH.Text));
                         switch (status)
                         {
-                            case ((int)AssocStatus_enum.ASSOCSTATUS_NIL):
+                            case ((int)AssocStatus_enum.ASSOCSTATUS_DI):
                                 break;
-                            case ((int)AssocStatus_enum.ASSOCSTATUS_NETIO_IN):
+                            case ((int)AssocStatus_enum.ASSOCSTATUS_DO):
                                 break;
-                            case ((int)AssocStatus_enum.ASSOCSTATUS_FILEIO_IN):
+                            case ((int)AssocStatus_enum.ASSOCSTATUS_AD):
                                 break;
-                            case ((int)AssocStatus_enum.ASSOCSTATUS_NETIO_OUT):
+                            case ((int)AssocStatus_enum.ASSOCSTATUS_DA):
                                 break;
-                            case ((int)AssocStatus_enum.ASSOCSTATUS_FILEIO_OUT):
+                            case ((int)AssocStatus_enum.ASSOCSTATUS_PWM):
                                 break;
                         }
                         break;
@@ -437,29 +437,29 @@ namespace CALROBEX
             // Backspace can empty the box; an empty box is skipped rather than parsed.
             if (textBox_WaveCH.Text == "") return;
             int status = PublicFun.GetWaveAssocStatus(int.Parse(textBox_WaveCH.Text));
-            // Only FILEIO_IN and NETIO_OUT refresh the boxes. For other statuses the values of the
+            // Only AD and DA refresh the boxes. For other statuses the values of the
             // previously shown channel stay on screen.
             switch (status)
             {
-                case ((int)AssocStatus_enum.ASSOCSTATUS_NIL):
+                case ((int)AssocStatus_enum.ASSOCSTATUS_DI):
                     break;
-                case ((int)AssocStatus_enum.ASSOCSTATUS_NETIO_IN):
+                case ((int)AssocStatus_enum.ASSOCSTATUS_DO):
                     break;
-                case ((int)AssocStatus_enum.ASSOCSTATUS_FILEIO_IN):
+                case ((int)AssocStatus_enum.ASSOCSTATUS_AD):
                     radioButton_AD.Checked = true;
                     textBox_adch.Text = PublicFun.GetWaveAssocADCh(int.Parse(textBox_WaveCH.Text)).ToString();
                     textBox_bi.Text = PublicFun.GetWaveAssocADVarBi(int.Parse(textBox_WaveCH.Text)).ToString();
                     textBox_k.Text = PublicFun.GetWaveAssocADVarK(int.Parse(textBox_WaveCH.Text)).ToString("0.00");
                     textBox_offset.Text = PublicFun.GetWaveAssocADVarOffset(int.Parse(textBox_WaveCH.Text)).ToString();
                     break;
-                case ((int)AssocStatus_enum.ASSOCSTATUS_NETIO_OUT):
+                case ((int)AssocStatus_enum.ASSOCSTATUS_DA):
                     radioButton_DA.Checked = true;
                     textBox_DACH.Text = PublicFun.GetWaveAssocDACh(int.Parse(textBox_WaveCH.Text)).ToString();
                     textBox_DAbi.Text = PublicFun.GetWaveAssocDAVarBi(int.Parse(textBox_WaveCH.Text)).ToString();
                     textBox_DAk.Text = PublicFun.GetWaveAssocDAVarK(int.Parse(textBox_WaveCH.Text)).ToString("0.00");
                     textBox_DAoffset.Text = PublicFun.GetWaveAssocDAVarOffset(int.Parse(textBox_WaveCH.Text)).ToString();
                     break;
-                case ((int)AssocStatus_enum.ASSOCSTATUS_FILEIO_OUT):
+                case ((int)AssocStatus_enum.ASSOCSTATUS_PWM):
                     break;
             }
         }

@@ -579,11 +579,11 @@ namespace CALROBEX
             {
                 case 0:                                                                 //LED被右击
                     PublicFun.SetLedAssocDataDO(comboBox_DO.SelectedIndex, PublicFun.GetWhichLedOnRightButton());
-                    PublicFun.SetLedAssocStatus(1, PublicFun.GetWhichLedOnRightButton());//1 -- AssocDO
+                    PublicFun.SetLedAssocStatus((int)AssocStatus_enum.ASSOCSTATUS_DO, PublicFun.GetWhichLedOnRightButton());
                     break;
                 case 1:
                     PublicFun.SetKeyAssocDataDO(comboBox_DO.SelectedIndex, PublicFun.GetWhichKeyOnRightButton());
-                    PublicFun.SetKeyAssocStatus(1, PublicFun.GetWhichKeyOnRightButton());//1 -- AssocDO
+                    PublicFun.SetKeyAssocStatus((int)AssocStatus_enum.ASSOCSTATUS_DO, PublicFun.GetWhichKeyOnRightButton());
                     break;
             }     
 
@@ -604,11 +604,11 @@ namespace CALROBEX
             {
                 case 0:                                                                 //LED被右击
                     PublicFun.SetLedAssocDataDI(comboBox_DI.SelectedIndex, PublicFun.GetWhichLedOnRightButton());
-                    PublicFun.SetLedAssocStatus(0, PublicFun.GetWhichLedOnRightButton());//0 -- AssocDI
+                    PublicFun.SetLedAssocStatus((int)AssocStatus_enum.ASSOCSTATUS_DI, PublicFun.GetWhichLedOnRightButton());
                     break;
                 case 1:
                     PublicFun.SetKeyAssocDataDO(comboBox_DI.SelectedIndex, PublicFun.GetWhichKeyOnRightButton());
-                    PublicFun.SetKeyAssocStatus(0, PublicFun.GetWhichKeyOnRightButton());//0 -- AssocDI
+                    PublicFun.SetKeyAssocStatus((int)AssocStatus_enum.ASSOCSTATUS_DI, PublicFun.GetWhichKeyOnRightButton());
                     break;
             }
             
@@ -629,7 +629,7 @@ namespace CALROBEX
             {
                 case 0:                                                                 //LED被右击
                     PublicFun.SetLedAssocADCH(comboBox_ADCH.SelectedIndex, PublicFun.GetWhichLedOnRightButton());
-                    PublicFun.SetLedAssocStatus(2, PublicFun.GetWhichLedOnRightButton());//2 -- AssocAD
+                    PublicFun.SetLedAssocStatus((int)AssocStatus_enum.ASSOCSTATUS_AD, PublicFun.GetWhichLedOnRightButton());
                     break;
                 case 1:
                     break;
@@ -651,7 +651,7 @@ namespace CALROBEX
             {
                 case 0:                                                                 //LED被右击
                     PublicFun.SetLedAssocStaAD(comboBox_ADStatus.SelectedIndex, PublicFun.GetWhichLedOnRightButton());
-                    PublicFun.SetLedAssocStatus(2, PublicFun.GetWhichLedOnRightButton());//2 -- AssocAD
+                    PublicFun.SetLedAssocStatus((int)AssocStatus_enum.ASSOCSTATUS_AD, PublicFun.GetWhichLedOnRightButton());
                     break;
                 case 1:
                     break;
@@ -676,7 +676,7 @@ namespace CALROBEX
             {
                 case 0:                                                                 //LED被右击
                     PublicFun.SetLedAssocDataAD(addata, PublicFun.GetWhichLedOnRightButton());
-                    PublicFun.SetLedAssocStatus(2, PublicFun.GetWhichLedOnRightButton());//2 -- AssocAD
+                    PublicFun.SetLedAssocStatus((int)AssocStatus_enum.ASSOCSTATUS_AD, PublicFun.GetWhichLedOnRightButton());
                     break;
                 case 1:
                     break;
@@ -1109,7 +1109,7 @@ namespace CALROBEX
                         break;
                     }
                     PublicFun.SetKeyAssocDataPWM(PublicFun.GetWhichKeyOnRightButton(), comboBox_PWM.SelectedIndex, pMode, data0, data1);
-                    PublicFun.SetKeyAssocStatus(4, PublicFun.GetWhichKeyOnRightButton());// 4 -- AssocPWM
+                    PublicFun.SetKeyAssocStatus((int)AssocStatus_enum.ASSOCSTATUS_PWM, PublicFun.GetWhichKeyOnRightButton());
                     break;
             }
             // Runs after the switch on every call that passes the guards, whoever was
