@@ -751,12 +751,12 @@ namespace CALROBEX
 				bool status = false;
                 int[] ch, mode, data0, data1;
 				int adsta = 0;
-				int lednum = PublicFun.GetLedAssocStatus(i);
+				int assocStatus = PublicFun.GetLedAssocStatus(i);
 				// Binding 0 follows DI bit n, binding 1 follows DO bit n, and binding 2 compares
 				// an AD channel with a threshold. Any other value leaves the LED unchanged. The
 				// INV flag flips the lit state: for example, DI bit set with INV true gives an
 				// unlit LED.
-				switch (lednum)
+				switch (assocStatus)
 				{
 					case 0:
 						if (((DIData >> PublicFun.GetLedAssocDataDI(i)) & 1) == 1)
@@ -808,11 +808,11 @@ namespace CALROBEX
 						}
 						break;
 				}
-				lednum = PublicFun.GetKeyAssocStatus(i);
+				assocStatus = PublicFun.GetKeyAssocStatus(i);
 				// Binding 1 mirrors the key into DO bit n. With INV set, an active key clears the
 				// bit and an inactive key sets it. Example: key on, DO channel 3, no INV gives
 				// DOData |= 0x08.
-				switch (lednum)
+				switch (assocStatus)
 				{
 					case 0:
 						break;
@@ -867,8 +867,8 @@ namespace CALROBEX
 						}
 						break;
 				}
-				lednum = PublicFun.GetSliderAssocStatus(i);
-				switch (lednum)
+				assocStatus = PublicFun.GetSliderAssocStatus(i);
+				switch (assocStatus)
 				{
 					case 0:
 						break;
@@ -885,8 +885,8 @@ namespace CALROBEX
 						DAData[PublicFun.GetSliderAssocDACh(i)] = (int) GetWhichSlider(i).Position;
 						break;
 				}
-				lednum = PublicFun.GetSegmentAssocStatus(i);
-				switch (lednum)
+				assocStatus = PublicFun.GetSegmentAssocStatus(i);
+				switch (assocStatus)
 				{
 					case 0:
 						break;
@@ -919,8 +919,8 @@ namespace CALROBEX
 				Segment5.Value = SegmentShowValue[5];
 				Segment6.Value = SegmentShowValue[6];
 				Segment7.Value = SegmentShowValue[7];
-				lednum = PublicFun.GetWaveAssocStatus(i);
-				switch (lednum)
+				assocStatus = PublicFun.GetWaveAssocStatus(i);
+				switch (assocStatus)
 				{
 					case 0:
 						break;
@@ -2601,9 +2601,8 @@ namespace CALROBEX
 
 		private void LEDSavePropertiesToFile(AxisDigitalLibrary.AxiLedRoundX LED, int LEDNum)
 		{
-			string updatedmdbname = "";
-			updatedmdbname = "LED" + LEDNum.ToString() + ".shx";
-			LED.SavePropertiesToFile(updatedmdbname);
+			string fileName = "LED" + LEDNum.ToString() + ".shx";
+			LED.SavePropertiesToFile(fileName);
 		}
 
 		/// <summary>
@@ -2612,75 +2611,66 @@ namespace CALROBEX
 		/// </summary>
 		private void LEDGetPropertiesFromFile(AxisDigitalLibrary.AxiLedRoundX LED, int LEDNum)
 		{
-			string updatedmdbname = "";
-			updatedmdbname = "LED" + LEDNum.ToString() + ".shx";
-			if (!System.IO.File.Exists(updatedmdbname))
+			string fileName = "LED" + LEDNum.ToString() + ".shx";
+			if (!System.IO.File.Exists(fileName))
 				return;
-			LED.LoadPropertiesFromFile(updatedmdbname);
+			LED.LoadPropertiesFromFile(fileName);
 		}
 
 		private void KeySavePropertiesToFile(AxisDigitalLibrary.AxiSwitchLedX KEY, int KEYNum)
 		{
-			string updatedmdbname = "";
-			updatedmdbname = "KEY" + KEYNum.ToString() + ".shx";
-			KEY.SavePropertiesToFile(updatedmdbname);
+			string fileName = "KEY" + KEYNum.ToString() + ".shx";
+			KEY.SavePropertiesToFile(fileName);
 		}
 
 		private void KeyGetPropertiesFromFile(AxisDigitalLibrary.AxiSwitchLedX KEY, int KEYNum)
 		{
-			string updatedmdbname = "";
-			updatedmdbname = "KEY" + KEYNum.ToString() + ".shx";
-			if (!System.IO.File.Exists(updatedmdbname))
+			string fileName = "KEY" + KEYNum.ToString() + ".shx";
+			if (!System.IO.File.Exists(fileName))
 				return;
-			KEY.LoadPropertiesFromFile(updatedmdbname);
+			KEY.LoadPropertiesFromFile(fileName);
 		}
 
 		private void SegmentSavePropertiesToFile(AxisAnalogLibrary.AxiSevenSegmentAnalogX Segment, int SegmentNum)
 		{
-			string updatedmdbname = "";
-			updatedmdbname = "Segment" + SegmentNum.ToString() + ".shx";
-			Segment.SavePropertiesToFile(updatedmdbname);
+			string fileName = "Segment" + SegmentNum.ToString() + ".shx";
+			Segment.SavePropertiesToFile(fileName);
 		}
 
 		private void SegmentGetPropertiesFromFile(AxisAnalogLibrary.AxiSevenSegmentAnalogX Segment, int SegmentNum)
 		{
-			string updatedmdbname = "";
-			updatedmdbname = "Segment" + SegmentNum.ToString() + ".shx";
-			if (!System.IO.File.Exists(updatedmdbname))
+			string fileName = "Segment" + SegmentNum.ToString() + ".shx";
+			if (!System.IO.File.Exists(fileName))
 				return;
-			Segment.LoadPropertiesFromFile(updatedmdbname);
+			Segment.LoadPropertiesFromFile(fileName);
 		}
 
 		private void TEXTSavePropertiesToFile(AxisAnalogLibrary.AxiLabelX TEXT, int TEXTNum)
 		{
-			string updatedmdbname = "";
-			updatedmdbname = "TEXT" + TEXTNum.ToString() + ".shx";
-			TEXT.SavePropertiesToFile(updatedmdbname);
+			string fileName = "TEXT" + TEXTNum.ToString() + ".shx";
+			TEXT.SavePropertiesToFile(fileName);
 		}
 
 		private void TEXTGetPropertiesFromFile(AxisAnalogLibrary.AxiLabelX TEXT, int TEXTNum)
 		{
-			string updatedmdbname = "";
-			updatedmdbname = "TEXT" + TEXTNum.ToString() + ".shx";
-			if (!System.IO.File.Exists(updatedmdbname))
+			string fileName = "TEXT" + TEXTNum.ToString() + ".shx";
+			if (!System.IO.File.Exists(fileName))
 				return;
-			TEXT.LoadPropertiesFromFile(updatedmdbname);
+			TEXT.LoadPropertiesFromFile(fileName);
 		}
 
 		private void WAVESavePropertiesToFile(AxiPlotLibrary.AxiPlotX WAVE, int WAVENum)
 		{
-			string updatedmdbname = "";
-			updatedmdbname = "WAVE" + WAVENum.ToString() + ".shx";
-			WAVE.SavePropertiesToFile(updatedmdbname);
+			string fileName = "WAVE" + WAVENum.ToString() + ".shx";
+			WAVE.SavePropertiesToFile(fileName);
 		}
 
 		private void WAVEGetPropertiesFromFile(AxiPlotLibrary.AxiPlotX WAVE, int WAVENum)
 		{
-			string updatedmdbname = "";
-			updatedmdbname = "WAVE" + WAVENum.ToString() + ".shx";
-			if (!System.IO.File.Exists(updatedmdbname))
+			string fileName = "WAVE" + WAVENum.ToString() + ".shx";
+			if (!System.IO.File.Exists(fileName))
 				return;
-			WAVE.LoadPropertiesFromFile(updatedmdbname);
+			WAVE.LoadPropertiesFromFile(fileName);
 		}
 
 		/// <summary>
@@ -2741,7 +2731,7 @@ namespace CALROBEX
 		/// Opens the manual through the shell file association. If the file or a viewer is missing,
 		/// the exception message is shown instead.
 		/// </summary>
-		private void button1_Click(object sender, EventArgs e)
+		private void button_Help_Click(object sender, EventArgs e)
 		{
 			try
 			{
@@ -2753,7 +2743,7 @@ namespace CALROBEX
 			}
 		}
 
-		private void button2_Click(object sender, EventArgs e)
+		private void button_SaveData_Click(object sender, EventArgs e)
 		{
 			frmWriteTxt.ShowDialog();
 		}
@@ -2881,7 +2871,7 @@ namespace CALROBEX
 			}
 		}
 
-		private void axiSliderX1_OnMouseDown(object sender, AxisAnalogLibrary.IiSliderXEvents_OnMouseDownEvent e)
+		private void Slider0_OnMouseDown(object sender, AxisAnalogLibrary.IiSliderXEvents_OnMouseDownEvent e)
 		{
 			Slider_OnRightMouseDown(e, Slider0, 0x60);
 		}
@@ -2972,7 +2962,7 @@ namespace CALROBEX
 		{
 		}
 
-		private void Tempter2_OnValueChange(object sender, EventArgs e)
+		private void Segment2_OnValueChange(object sender, EventArgs e)
 		{
 		}
 
@@ -3047,8 +3037,8 @@ namespace CALROBEX
             this.colorDialog = new ColorDialog();
             this.timer_MainLoop = new Timer(this.components);
             this.timer_FunData = new Timer(this.components);
-            this.button1 = new Button();
-            this.button2 = new Button();
+            this.button_Help = new Button();
+            this.button_SaveData = new Button();
             this.contextMenuStrip_Form = new ContextMenuStrip(this.components);
             this.可见性ToolStripMenuItem = new ToolStripMenuItem();
             this.发布ToolStripMenuItem = new ToolStripMenuItem();
@@ -3194,25 +3184,25 @@ namespace CALROBEX
             this.timer_FunData.Enabled = true;
             this.timer_FunData.Tick += new EventHandler(this.timer_FunData_Tick);
             // 
-            // button1
+            // button_Help
             // 
-            this.button1.Location = new Point(832, 161);
-            this.button1.Name = "button1";
-            this.button1.Size = new Size(75, 23);
-            this.button1.TabIndex = 41;
-            this.button1.Text = "Help";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new EventHandler(this.button1_Click);
+            this.button_Help.Location = new Point(832, 161);
+            this.button_Help.Name = "button_Help";
+            this.button_Help.Size = new Size(75, 23);
+            this.button_Help.TabIndex = 41;
+            this.button_Help.Text = "Help";
+            this.button_Help.UseVisualStyleBackColor = true;
+            this.button_Help.Click += new EventHandler(this.button_Help_Click);
             // 
-            // button2
+            // button_SaveData
             // 
-            this.button2.Location = new Point(832, 120);
-            this.button2.Name = "button2";
-            this.button2.Size = new Size(75, 23);
-            this.button2.TabIndex = 42;
-            this.button2.Text = "数据保存";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new EventHandler(this.button2_Click);
+            this.button_SaveData.Location = new Point(832, 120);
+            this.button_SaveData.Name = "button_SaveData";
+            this.button_SaveData.Size = new Size(75, 23);
+            this.button_SaveData.TabIndex = 42;
+            this.button_SaveData.Text = "数据保存";
+            this.button_SaveData.UseVisualStyleBackColor = true;
+            this.button_SaveData.Click += new EventHandler(this.button_SaveData_Click);
             // 
             // contextMenuStrip_Form
             // 
@@ -3294,7 +3284,7 @@ namespace CALROBEX
             this.Slider0.OcxState = ((AxHost.State)(resources.GetObject("Slider0.OcxState")));
             this.Slider0.Size = new Size(463, 47);
             this.Slider0.TabIndex = 44;
-            this.Slider0.OnMouseDown += new AxisAnalogLibrary.IiSliderXEvents_OnMouseDownEventHandler(this.axiSliderX1_OnMouseDown);
+            this.Slider0.OnMouseDown += new AxisAnalogLibrary.IiSliderXEvents_OnMouseDownEventHandler(this.Slider0_OnMouseDown);
             // 
             // Wave0
             // 
@@ -3508,7 +3498,7 @@ namespace CALROBEX
             this.Segment2.OcxState = ((AxHost.State)(resources.GetObject("Segment2.OcxState")));
             this.Segment2.Size = new Size(100, 28);
             this.Segment2.TabIndex = 21;
-            this.Segment2.OnValueChange += new EventHandler(this.Tempter2_OnValueChange);
+            this.Segment2.OnValueChange += new EventHandler(this.Segment2_OnValueChange);
             this.Segment2.OnMouseDown += new AxisAnalogLibrary.IiSevenSegmentAnalogXEvents_OnMouseDownEventHandler(this.Segment2_OnMouseDown_1);
             // 
             // KEY4
@@ -3702,9 +3692,9 @@ namespace CALROBEX
             this.Controls.Add(this.TEXT8);
             this.Controls.Add(this.TEXT9);
             this.Controls.Add(this.TEXT7);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.button_Help);
             this.Controls.Add(this.TEXT6);
-            this.Controls.Add(this.button2);
+            this.Controls.Add(this.button_SaveData);
             this.Controls.Add(this.TEXT5);
             this.Controls.Add(this.KEY6);
             this.Controls.Add(this.TEXT4);
@@ -3837,8 +3827,8 @@ namespace CALROBEX
         private ColorDialog colorDialog;
         private Timer timer_MainLoop;
         private Timer timer_FunData;
-        private Button button1;
-        private Button button2;
+        private Button button_Help;
+        private Button button_SaveData;
         private ContextMenuStrip contextMenuStrip_Form;
         private ToolStripMenuItem 可见性ToolStripMenuItem;
         private ToolStripMenuItem 发布ToolStripMenuItem;

@@ -196,7 +196,7 @@ namespace Tests
                 Ui.Get<CheckBox>(form, "checkBox_IO").Checked = true;
                 Ui.Get<Button>(form, "button_Start").PerformClick();
             });
-            Ui.Raise(main, "button2_Click");
+            Ui.Raise(main, "button_SaveData_Click");
             Assert.True(started());
             int[] ad = Ui.Get<int[]>(main, "ADData");
             ad[0] = 11;
@@ -214,7 +214,7 @@ namespace Tests
                 ticked = Ui.Get<CheckBox>(form, "checkBox_AD2").Checked && !Ui.Get<CheckBox>(form, "checkBox_AD1").Checked;
                 Ui.Get<Button>(form, "button_Stop").PerformClick();
             });
-            Ui.Raise(main, "button2_Click");
+            Ui.Raise(main, "button_SaveData_Click");
             Assert.True(ticked);
             MainLoop();
             Assert.Equal(2, File.ReadAllLines("baocun.txt").Length);

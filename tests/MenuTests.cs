@@ -204,7 +204,7 @@ namespace Tests
         public void HelpWithoutTheManualShowsTheError()
         {
             Func<string> message = Ui.WhenMessageBox(DialogResult.OK);
-            Ui.Raise(main, "button1_Click");
+            Ui.Raise(main, "button_Help_Click");
             Assert.NotNull(message());
         }
     }
