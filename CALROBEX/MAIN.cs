@@ -1202,7 +1202,6 @@ namespace CALROBEX
 		/// </summary>
 		private bool KEY_Status(int keynum)
 		{
-			bool active = false;
 			switch (keynum)
 			{
 				case 0:
@@ -1229,7 +1228,7 @@ namespace CALROBEX
 				case 7:
 					return KEY7.Active;
 			}
-			return active;
+			return false;
 		}
 
 		private void axiSevenSegmentAnalogX_Segment_OnMouseDown(object sender, AxisAnalogLibrary.IiSevenSegmentAnalogXEvents_OnMouseDownEvent e)
@@ -1457,7 +1456,6 @@ namespace CALROBEX
 			if (!System.IO.File.Exists(StrSaveName))
 				return;
 			_rstream = new System.IO.StreamReader(StrSaveName, System.Text.Encoding.GetEncoding("GB2312"));
-			i = 0;
 			int[] LedShow = new int[16];
 			int[] LedWidth = new int[16];
 			int[] LedHeight = new int[16];
