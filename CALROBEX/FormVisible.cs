@@ -73,7 +73,7 @@ namespace CALROBEX
 		/// Every handler and the Load code dereference this, so it must be set before the form is
 		/// shown.
 		/// </summary>
-		private MAIN frm1;
+		private MAIN frmMain;
 
 		protected override void Dispose(bool disposing)
 		{
@@ -401,7 +401,7 @@ namespace CALROBEX
 			this.button_QUIT.TabIndex = 38;
 			this.button_QUIT.Text = "OK";
 			this.button_QUIT.UseVisualStyleBackColor = true;
-			this.button_QUIT.Click += new System.EventHandler(this.button_Test_Click);
+			this.button_QUIT.Click += new System.EventHandler(this.button_QUIT_Click);
 			// 
 			// WaveShowCH0
 			// 
@@ -836,13 +836,13 @@ namespace CALROBEX
 		private System.ComponentModel.IContainer components = null;
 
 		/// <summary>
-		/// FORM1 must already have its lamps, keys, readouts, text fields, waveform and sliders
+		/// main must already have its lamps, keys, readouts, text fields, waveform and sliders
 		/// created, because Load reads their Visible state straight away.
 		/// </summary>
-		public FormVisible(MAIN FORM1)
+		public FormVisible(MAIN main)
 		{
 			InitializeComponent();
-			frm1 = FORM1;
+			frmMain = main;
 		}
 
 		/// <summary>
@@ -857,12 +857,12 @@ namespace CALROBEX
 				// Control.Visible reads false whenever a parent of that control is hidden, so a
 				// control with its own Visible set to true still comes back unticked while MAIN is
 				// not shown.
-				if(frm1.GetWhichLed(i).Visible == true){
+				if(frmMain.GetWhichLed(i).Visible == true){
 					GetWhich_CheckBoxLED(i).Checked = true;
 				}else{
 					GetWhich_CheckBoxLED(i).Checked = false;
 				}
-				if(frm1.GetWhichKEY(i).Visible == true){
+				if(frmMain.GetWhichKEY(i).Visible == true){
 					GetWhich_CheckBoxKEY(i).Checked = true;
 				}else{
 					GetWhich_CheckBoxKEY(i).Checked = false;
@@ -871,7 +871,7 @@ namespace CALROBEX
 			// Eight temperature readout boxes, Segment0 to Segment7, are kept separate from the
 			// loop over LED and KEY boxes above.
 			for(i=0; i<8; i++){
-				if(frm1.GetWhichSegment(i).Visible == true){
+				if(frmMain.GetWhichSegment(i).Visible == true){
 					GetWhich_CheckBoxSegment(i).Checked = true;
 				}else{
 					GetWhich_CheckBoxSegment(i).Checked = false;
@@ -879,14 +879,14 @@ namespace CALROBEX
 			}
 			// TEXT boxes run 0 to 15, and the getter below covers exactly that range.
 			for(i=0; i<16; i++){
-				if(frm1.GetWhichTEXT(i).Visible == true){
+				if(frmMain.GetWhichTEXT(i).Visible == true){
 					GetWhich_CheckBoxTEXT(i).Checked = true;
 				}else{
 					GetWhich_CheckBoxTEXT(i).Checked = false;
 				}
 			}
 			for(i=0; i<16; i++){
-				if(frm1.GetWhichWave(i).Visible == true){
+				if(frmMain.GetWhichWave(i).Visible == true){
 					GetWhich_CheckBoxWAVE(i).Checked = true;
 				}else{
 					GetWhich_CheckBoxWAVE(i).Checked = false;
@@ -895,7 +895,7 @@ namespace CALROBEX
 			// Reads a flag array rather than a control, so WaveChShowFlag must hold at least 5
 			// entries.
 			for(i=0; i<5; i++){
-				if(frm1.WaveChShowFlag[i] == true){
+				if(frmMain.WaveChShowFlag[i] == true){
 					GetWhich_CheckBoxWAVEShowCH(i).Checked = true;
 				}else{
 					GetWhich_CheckBoxWAVEShowCH(i).Checked = false;
@@ -903,7 +903,7 @@ namespace CALROBEX
 			}
 			// Only two slider boxes exist, so the bound is 2.
 			for(i=0; i<2; i++){
-				if(frm1.GetWhichSlider(i).Visible == true){
+				if(frmMain.GetWhichSlider(i).Visible == true){
 					GetWhich_CheckBoxSliderShowCH(i).Checked = true;
 				}else{
 					GetWhich_CheckBoxSliderShowCH(i).Checked = false;
@@ -915,7 +915,7 @@ namespace CALROBEX
 		/// The OK button only closes the form. Every tick was already applied by its handler, and
 		/// there is no cancel path that restores earlier state.
 		/// </summary>
-		private void button_Test_Click(System.Object sender, System.EventArgs e)
+		private void button_QUIT_Click(System.Object sender, System.EventArgs e)
 		{			
 			Close();
 		}
@@ -1097,72 +1097,72 @@ namespace CALROBEX
 		private void LED0_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (LED0.Checked == true){
-				frm1.LED0.Visible = true;
+				frmMain.LED0.Visible = true;
 			}else{
-				frm1.LED0.Visible = false;
+				frmMain.LED0.Visible = false;
 			}
 		}
 
 		private void LED1_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (LED1.Checked == true){
-				frm1.LED1.Visible = true;
+				frmMain.LED1.Visible = true;
 			}else{
-				frm1.LED1.Visible = false;
+				frmMain.LED1.Visible = false;
 			}
 		}
 
 		private void LED2_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (LED2.Checked == true){
-				frm1.LED2.Visible = true;
+				frmMain.LED2.Visible = true;
 			}else{
-				frm1.LED2.Visible = false;
+				frmMain.LED2.Visible = false;
 			}
 		}
 
 		private void LED3_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (LED3.Checked == true){
-				frm1.LED3.Visible = true;
+				frmMain.LED3.Visible = true;
 			}else{
-				frm1.LED3.Visible = false;
+				frmMain.LED3.Visible = false;
 			}
 		}
 
 		private void LED4_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (LED4.Checked == true){
-				frm1.LED4.Visible = true;
+				frmMain.LED4.Visible = true;
 			}else{
-				frm1.LED4.Visible = false;
+				frmMain.LED4.Visible = false;
 			}
 		}
 
 		private void LED5_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (LED5.Checked == true){
-				frm1.LED5.Visible = true;
+				frmMain.LED5.Visible = true;
 			}else{
-				frm1.LED5.Visible = false;
+				frmMain.LED5.Visible = false;
 			}
 		}
 
 		private void LED6_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (LED6.Checked == true){
-				frm1.LED6.Visible = true;
+				frmMain.LED6.Visible = true;
 			}else{
-				frm1.LED6.Visible = false;
+				frmMain.LED6.Visible = false;
 			}
 		}
 
 		private void LED7_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (LED7.Checked == true){
-				frm1.LED7.Visible = true;
+				frmMain.LED7.Visible = true;
 			}else{
-				frm1.LED7.Visible = false;
+				frmMain.LED7.Visible = false;
 			}
 		}
 
@@ -1173,144 +1173,144 @@ namespace CALROBEX
 		private void KEY0_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (KEY0.Checked == true){
-				frm1.KEY0.Visible = true;
+				frmMain.KEY0.Visible = true;
 			}else{
-				frm1.KEY0.Visible = false;
+				frmMain.KEY0.Visible = false;
 			}
 		}
 
 		private void KEY1_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (KEY1.Checked == true){
-				frm1.KEY1.Visible = true;
+				frmMain.KEY1.Visible = true;
 			}else{
-				frm1.KEY1.Visible = false;
+				frmMain.KEY1.Visible = false;
 			}
 		}
 
 		private void KEY2_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (KEY2.Checked == true){
-				frm1.KEY2.Visible = true;
+				frmMain.KEY2.Visible = true;
 			}else{
-				frm1.KEY2.Visible = false;
+				frmMain.KEY2.Visible = false;
 			}
 		}
 
 		private void KEY3_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (KEY3.Checked == true){
-				frm1.KEY3.Visible = true;
+				frmMain.KEY3.Visible = true;
 			}else{
-				frm1.KEY3.Visible = false;
+				frmMain.KEY3.Visible = false;
 			}
 		}
 
 		private void KEY4_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (KEY4.Checked == true){
-				frm1.KEY4.Visible = true;
+				frmMain.KEY4.Visible = true;
 			}else{
-				frm1.KEY4.Visible = false;
+				frmMain.KEY4.Visible = false;
 			}
 		}
 
 		private void KEY5_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (KEY5.Checked == true){
-				frm1.KEY5.Visible = true;
+				frmMain.KEY5.Visible = true;
 			}else{
-				frm1.KEY5.Visible = false;
+				frmMain.KEY5.Visible = false;
 			}
 		}
 
 		private void KEY6_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (KEY6.Checked == true){
-				frm1.KEY6.Visible = true;
+				frmMain.KEY6.Visible = true;
 			}else{
-				frm1.KEY6.Visible = false;
+				frmMain.KEY6.Visible = false;
 			}
 		}
 
 		private void KEY7_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (KEY7.Checked == true){
-				frm1.KEY7.Visible = true;
+				frmMain.KEY7.Visible = true;
 			}else{
-				frm1.KEY7.Visible = false;
+				frmMain.KEY7.Visible = false;
 			}
 		}
 
 		private void Segment0_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (Segment0.Checked == true){
-				frm1.Segment0.Visible = true;
+				frmMain.Segment0.Visible = true;
 			}else{
-				frm1.Segment0.Visible = false;
+				frmMain.Segment0.Visible = false;
 			}
 		}
 
 		private void Segment1_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (Segment1.Checked == true){
-				frm1.Segment1.Visible = true;
+				frmMain.Segment1.Visible = true;
 			}else{
-				frm1.Segment1.Visible = false;
+				frmMain.Segment1.Visible = false;
 			}
 		}
 
 		private void Segment2_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (Segment2.Checked == true){
-				frm1.Segment2.Visible = true;
+				frmMain.Segment2.Visible = true;
 			}else{
-				frm1.Segment2.Visible = false;
+				frmMain.Segment2.Visible = false;
 			}
 		}
 
 		private void Segment3_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (Segment3.Checked == true){
-				frm1.Segment3.Visible = true;
+				frmMain.Segment3.Visible = true;
 			}else{
-				frm1.Segment3.Visible = false;
+				frmMain.Segment3.Visible = false;
 			}
 		}
 
 		private void Segment4_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (Segment4.Checked == true){
-				frm1.Segment4.Visible = true;
+				frmMain.Segment4.Visible = true;
 			}else{
-				frm1.Segment4.Visible = false;
+				frmMain.Segment4.Visible = false;
 			}
 		}
 
 		private void Segment5_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (Segment5.Checked == true){
-				frm1.Segment5.Visible = true;
+				frmMain.Segment5.Visible = true;
 			}else{
-				frm1.Segment5.Visible = false;
+				frmMain.Segment5.Visible = false;
 			}
 		}
 
 		private void Segment6_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (Segment6.Checked == true){
-				frm1.Segment6.Visible = true;
+				frmMain.Segment6.Visible = true;
 			}else{
-				frm1.Segment6.Visible = false;
+				frmMain.Segment6.Visible = false;
 			}
 		}
 
 		private void Segment7_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (Segment7.Checked == true){
-				frm1.Segment7.Visible = true;
+				frmMain.Segment7.Visible = true;
 			}else{
-				frm1.Segment7.Visible = false;
+				frmMain.Segment7.Visible = false;
 			}
 		}
 
@@ -1321,153 +1321,153 @@ namespace CALROBEX
 		private void TEXT15_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (TEXT15.Checked == true){
-				frm1.TEXT15.Visible = true;
+				frmMain.TEXT15.Visible = true;
 			}else{
-				frm1.TEXT15.Visible = false;
+				frmMain.TEXT15.Visible = false;
 			}
 		}
 
 		private void TEXT14_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (TEXT14.Checked == true){
-				frm1.TEXT14.Visible = true;
+				frmMain.TEXT14.Visible = true;
 			}else{
-				frm1.TEXT14.Visible = false;
+				frmMain.TEXT14.Visible = false;
 			}
 		}
 
 		private void TEXT13_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (TEXT13.Checked == true){
-				frm1.TEXT13.Visible = true;
+				frmMain.TEXT13.Visible = true;
 			}else{
-				frm1.TEXT13.Visible = false;
+				frmMain.TEXT13.Visible = false;
 			}
 		}
 
 		private void TEXT12_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (TEXT12.Checked == true){
-				frm1.TEXT12.Visible = true;
+				frmMain.TEXT12.Visible = true;
 			}else{
-				frm1.TEXT12.Visible = false;
+				frmMain.TEXT12.Visible = false;
 			}
 		}
 
 		private void TEXT11_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (TEXT11.Checked == true){
-				frm1.TEXT11.Visible = true;
+				frmMain.TEXT11.Visible = true;
 			}else{
-				frm1.TEXT11.Visible = false;
+				frmMain.TEXT11.Visible = false;
 			}
 		}
 
 		private void TEXT10_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (TEXT10.Checked == true){
-				frm1.TEXT10.Visible = true;
+				frmMain.TEXT10.Visible = true;
 			}else{
-				frm1.TEXT10.Visible = false;
+				frmMain.TEXT10.Visible = false;
 			}
 		}
 
 		private void TEXT9_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (TEXT9.Checked == true){
-				frm1.TEXT9.Visible = true;
+				frmMain.TEXT9.Visible = true;
 			}else{
-				frm1.TEXT9.Visible = false;
+				frmMain.TEXT9.Visible = false;
 			}
 		}
 
 		private void TEXT8_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (TEXT8.Checked == true){
-				frm1.TEXT8.Visible = true;
+				frmMain.TEXT8.Visible = true;
 			}else{
-				frm1.TEXT8.Visible = false;
+				frmMain.TEXT8.Visible = false;
 			}
 		}
 
 		private void TEXT7_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (TEXT7.Checked == true){
-				frm1.TEXT7.Visible = true;
+				frmMain.TEXT7.Visible = true;
 			}else{
-				frm1.TEXT7.Visible = false;
+				frmMain.TEXT7.Visible = false;
 			}
 		}
 
 		private void TEXT6_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (TEXT6.Checked == true){
-				frm1.TEXT6.Visible = true;
+				frmMain.TEXT6.Visible = true;
 			}else{
-				frm1.TEXT6.Visible = false;
+				frmMain.TEXT6.Visible = false;
 			}
 		}
 
 		private void TEXT5_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (TEXT5.Checked == true){
-				frm1.TEXT5.Visible = true;
+				frmMain.TEXT5.Visible = true;
 			}else{
-				frm1.TEXT5.Visible = false;
+				frmMain.TEXT5.Visible = false;
 			}
 		}
 
 		private void TEXT4_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (TEXT4.Checked == true){
-				frm1.TEXT4.Visible = true;
+				frmMain.TEXT4.Visible = true;
 			}else{
-				frm1.TEXT4.Visible = false;
+				frmMain.TEXT4.Visible = false;
 			}
 		}
 
 		private void TEXT3_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (TEXT3.Checked == true){
-				frm1.TEXT3.Visible = true;
+				frmMain.TEXT3.Visible = true;
 			}else{
-				frm1.TEXT3.Visible = false;
+				frmMain.TEXT3.Visible = false;
 			}
 		}
 
 		private void TEXT2_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (TEXT2.Checked == true){
-				frm1.TEXT2.Visible = true;
+				frmMain.TEXT2.Visible = true;
 			}else{
-				frm1.TEXT2.Visible = false;
+				frmMain.TEXT2.Visible = false;
 			}
 		}
 
 		private void TEXT1_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (TEXT1.Checked == true){
-				frm1.TEXT1.Visible = true;
+				frmMain.TEXT1.Visible = true;
 			}else{
-				frm1.TEXT1.Visible = false;
+				frmMain.TEXT1.Visible = false;
 			}
 		}
 
 		private void TEXT0_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (TEXT0.Checked == true){
-				frm1.TEXT0.Visible = true;
+				frmMain.TEXT0.Visible = true;
 			}else{
-				frm1.TEXT0.Visible = false;
+				frmMain.TEXT0.Visible = false;
 			}
 		}
 
 		private void Wave0_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (Wave0.Checked == true){
-				frm1.Wave0.Visible = true;
+				frmMain.Wave0.Visible = true;
 			}else{
-				frm1.Wave0.Visible = false;
+				frmMain.Wave0.Visible = false;
 			}
 		}
 		
@@ -1478,36 +1478,36 @@ namespace CALROBEX
 		private void WaveShowCH0_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if(WaveShowCH0.Checked == true){
-				frm1.WaveChShowFlag[0] = true;
+				frmMain.WaveChShowFlag[0] = true;
 			}else{
-				frm1.WaveChShowFlag[0] = false;
+				frmMain.WaveChShowFlag[0] = false;
 			}
 		}
 		
 		private void WaveShowCH1_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if(WaveShowCH1.Checked == true){
-				frm1.WaveChShowFlag[1] = true;
+				frmMain.WaveChShowFlag[1] = true;
 			}else{
-				frm1.WaveChShowFlag[1] = false;
+				frmMain.WaveChShowFlag[1] = false;
 			}
 		}
 
 		private void WaveShowCH2_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if(WaveShowCH2.Checked == true){
-				frm1.WaveChShowFlag[2] = true;
+				frmMain.WaveChShowFlag[2] = true;
 			}else{
-				frm1.WaveChShowFlag[2] = false;
+				frmMain.WaveChShowFlag[2] = false;
 			}
 		}
 
 		private void WaveShowCH3_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if(WaveShowCH3.Checked == true){
-				frm1.WaveChShowFlag[3] = true;
+				frmMain.WaveChShowFlag[3] = true;
 			}else{
-				frm1.WaveChShowFlag[3] = false;
+				frmMain.WaveChShowFlag[3] = false;
 			}
 		}
 
@@ -1517,9 +1517,9 @@ namespace CALROBEX
 		private void WaveShowCH4_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if(WaveShowCH4.Checked == true){
-				frm1.WaveChShowFlag[4] = true;
+				frmMain.WaveChShowFlag[4] = true;
 			}else{
-				frm1.WaveChShowFlag[4] = false;
+				frmMain.WaveChShowFlag[4] = false;
 			}
 		}
 
@@ -1529,18 +1529,18 @@ namespace CALROBEX
 		private void Slider0_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if(Slider0.Checked == true){
-				frm1.Slider0.Visible = true;
+				frmMain.Slider0.Visible = true;
 			}else{
-				frm1.Slider0.Visible = false;
+				frmMain.Slider0.Visible = false;
 			}
 		}
 
 		private void Slider1_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if(Slider1.Checked == true){
-				frm1.Slider1.Visible = true;
+				frmMain.Slider1.Visible = true;
 			}else{
-				frm1.Slider1.Visible = false;
+				frmMain.Slider1.Visible = false;
 			}
 		}
 		
